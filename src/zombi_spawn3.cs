@@ -1,0 +1,50 @@
+using UnityEngine;
+
+/// <summary>
+/// Spawner with a 22-second interval; zaman2 is static, so all instances share one timer.
+/// </summary>
+public class zombi_spawn3 : MonoBehaviour {
+	
+	public static float spawnTime = 22f;
+	public int playercankac;
+	public GameObject enemy;
+	public Transform[] spawnPoints;
+
+	
+	public static float zaman2;
+	float zaman;
+
+	GameObject player;
+	
+	int x;
+	
+	void Start () {
+		player = GameObject.FindGameObjectWithTag ("oyuncu");
+		playercankac = player.GetComponent<player_can> ().playercan;
+	}
+	void FixedUpdate(){
+		playercankac = player.GetComponent<player_can> ().playercan;
+	}
+	
+	void Update () {
+		zaman2 +=Time.deltaTime;
+		if(zaman2>0.1){
+		}
+
+		if(zaman2>spawnTime){
+			// Exclusive upper bound keeps x in range; an empty spawnPoints array throws.
+			x = Random.Range (0,spawnPoints.Length);
+			GameObject zombii = (GameObject)Instantiate(enemy,spawnPoints[x].position,spawnPoints[x].rotation);
+			zaman2 = 0f;
+		}
+	}
+	/// <summary>
+	/// Not called by Update, so spawning continues regardless of player health.
+	/// </summary>
+	void Spawn(){
+		if(playercankac <= 0f){
+			return;
+		}
+
+	}
+}

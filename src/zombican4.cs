@@ -1,0 +1,148 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Enemy health script paired with zombi5 and camtamir4; also shows a short score popup on death.
+/// </summary>
+public class zombican4 : MonoBehaviour {
+
+    public int toplam_puan;
+    public int zombi_puan;
+    public int zombican1;
+    public static int zombican_kullan1;
+    public int zombicankac;
+    public GameObject m9mermi;
+    GameObject m9_mermii;
+    public GameObject zombikafa;
+    public int hsdamagegelen;
+    public GameObject mermi_kutu;
+    public GameObject tamir_cam_kutu;
+    public GameObject spawn_hedef;
+    int random_deger;
+    GameObject skoryaz;
+    int skoryazma;
+    public static int m9_mermi_hasar;
+    public int soncan;
+    public int asilcan;
+    float dead_anim;
+    kurusnlarui skor;
+    GameObject camtamir_nesne;
+    GameObject puan_yazma_ui;
+    float ui_zaman;
+    bool ui_goster;
+    float deger1;
+    // Use this for initialization
+    void Start()
+    {
+        toplam_puan = 0;
+        puan_yazma_ui = GameObject.FindGameObjectWithTag("puan_20_1");
+        ui_goster = false;
+        ui_zaman = 0;
+        camtamir_nesne = GameObject.FindGameObjectWithTag("cam_tamir4");
+        zombikafa = GameObject.FindGameObjectWithTag("test_hs");
+        hsdamagegelen = zombikafa.GetComponent<zombi_hs_test>().soncanhs;
+        m9_mermii = GameObject.FindGameObjectWithTag("m9_mermi");
+        lwl_kontrol2.zombi_spawn += 1;
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        // The popup stays on for 0.7 s after death and is then hidden; ui_zaman is reset so a
+        // later death can show it again.
+        if (ui_goster)
+        {
+            ui_zaman += Time.deltaTime;
+            if (ui_zaman > 0.7)
+            {
+                puan_yazma_ui.GetComponent<Text>().enabled = false;
+                ui_zaman = 0;
+                ui_goster = false;
+            }
+        }
+
+
+        
+    }
+
+    void FixedUpdate ()
+    {
+        hsdamagegelen = zombikafa.GetComponent<zombi_hs_test>().soncanhs;
+        // deger1 is never reset, so the doubling happens on the first step(s) only, e.g. 100
+        // becomes 200 with a 0.02 s step.
+        if (zombi5.deger_tut == true)
+        {
+            if (deger1 >= 0 && deger1 < 0.01)
+            {
+                deger1 += Time.deltaTime;
+                zombican1 = zombican1 + zombican1;
+                Debug.Log("can boost");
+            }
+        }
+        // Copied after the boost so the shared value includes the doubled health.
+        zombican_kullan1 = zombican1;
+        if (zombican1 <= 0)
+        {
+            dead_anim += Time.deltaTime;
+            player_can.zombi_ = false;
+            GetComponent<BoxCollider>().enabled = false;
+            // The popup shares the tagged text object with other enemies, so a second death within
+            // 0.7 s restarts the same text.
+            if (dead_anim > 0.01f && dead_anim < 0.03f)
+            {
+                puan_yazma_ui.GetComponent<Text>().enabled = true;
+                puan_yazma_ui.GetComponent<Animation>().Play("puan_+1");
+                ui_goster = true;
+                camtamir_nesne.GetComponent<camtamir4>().zombi_iceride = false;
+            }
+            GetComponent<CapsuleCollider>().enabled = false;
+            GetComponent<zombi5>().enabled = false;
+            GetComponent<NavMeshAgent>().enabled = false;
+           
+            GetComponent<Animation>().Play("zombi_dead");
+
+            // The corpse is destroyed 8 s after its death animation is stopped at 1.75 s.
+            if (dead_anim > 1.75)
+            {
+                GetComponent<Animation>().Stop("zombi_dead");
+                Destroy(gameObject, 8);
+            }
+            // Kill count, score and drops run once here; 1 to 31 gives each drop a 1 in 31 chance.
+            if (dead_anim > 0.01f && dead_anim < 0.03f)
+            {
+                random_deger = Random.Range(1, 32);
+                Debug.Log(random_deger);
+                if (random_deger == 5)
+                {
+                    if (GetComponent<zombi5>().zombi_iceride == true)
+                    {
+                        GameObject a = Instantiate(mermi_kutu, spawn_hedef.transform.position, spawn_hedef.transform.rotation) as GameObject;
+
+                    }
+
+                }
+                if (random_deger == 8)
+                {
+                    if (GetComponent<zombi5>().zombi_iceride == true)
+                    {
+                        GameObject b = Instantiate(tamir_cam_kutu, spawn_hedef.transform.position, spawn_hedef.transform.rotation) as GameObject;
+
+                    }
+
+                }
+                lwl_kontrol2.zombi_sayi += 1;
+                toplam_puan += zombi_puan;
+                scoreui.gelen_puan += zombi_puan;
+            }
+        }
+    }
+    void OnTriggerEnter(Collider mermigirdi)
+    {
+        if (mermigirdi.gameObject.tag == "m9_mermi")
+        {
+           // Removes the bullet object cached in Start, not the one passed in mermigirdi.
+           Destroy(m9_mermii,0.0000000000000001f);
+            zombican1 -= m9_mermi_hasar;
+        }
+    }
+}

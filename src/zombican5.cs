@@ -1,0 +1,150 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Health script paired with zombi6 and camtamir5; same flow as zombican4 with its own repair tag.
+/// </summary>
+public class zombican5 : MonoBehaviour
+{
+
+    public int toplam_puan;
+    public int zombi_puan;
+    public int zombican1;
+    public static int zombican_kullan1;
+    public int zombicankac;
+	public GameObject m9mermi;
+	GameObject m9_mermii;
+    public GameObject zombikafa;
+    public int hsdamagegelen;
+    public GameObject mermi_kutu;
+    public GameObject tamir_cam_kutu;
+    public GameObject spawn_hedef;
+    int random_deger;
+    GameObject skoryaz;
+    int skoryazma;
+    public static int m9_mermi_hasar;
+    public int soncan;
+    public int asilcan;
+    float dead_anim;
+    kurusnlarui skor;
+    GameObject camtamir_nesne;
+    GameObject puan_yazma_ui;
+    float ui_zaman;
+    bool ui_goster;
+    float deger1;
+    // Use this for initialization
+    void Start()
+    {
+        toplam_puan = 0;
+        puan_yazma_ui = GameObject.FindGameObjectWithTag("puan_20_1");
+        ui_goster = false;
+        ui_zaman = 0;
+        camtamir_nesne = GameObject.FindGameObjectWithTag("cam_tamir5");
+        zombikafa = GameObject.FindGameObjectWithTag("test_hs");
+        hsdamagegelen = zombikafa.GetComponent<zombi_hs_test>().soncanhs;
+        m9_mermii = GameObject.FindGameObjectWithTag("m9_mermi");
+        lwl_kontrol2.zombi_spawn += 1;
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        // Hides the score popup 0.7 s after it was shown and clears the timer for reuse.
+        if (ui_goster)
+        {
+            ui_zaman += Time.deltaTime;
+            if (ui_zaman > 0.7)
+            {
+                puan_yazma_ui.GetComponent<Text>().enabled = false;
+                ui_zaman = 0;
+                ui_goster = false;
+            }
+        }
+
+
+
+    }
+
+    void FixedUpdate()
+    {
+        hsdamagegelen = zombikafa.GetComponent<zombi_hs_test>().soncanhs;
+
+        // The boost reads the static flag on zombi6, so all instances see the same flag at once.
+        if (zombi6.deger_tut == true)
+        {
+            if (deger1 >= 0 && deger1 < 0.01)
+            {
+                deger1 += Time.deltaTime;
+                // Doubling runs while deger1 stays under 0.01; a 0.02 s fixed step leaves it at
+                // one doubling.
+                zombican1 = zombican1 + zombican1;
+                Debug.Log("can boost");
+            }
+        }
+        // The static value is overwritten by every instance each step, so it reflects only the
+        // last one.
+        zombican_kullan1 = zombican1;
+        if (zombican1 <= 0)
+        {
+            dead_anim += Time.deltaTime;
+            player_can.zombi_ = false;
+            GetComponent<BoxCollider>().enabled = false;
+            // Colliders are disabled before this window so no further hits change health while
+            // dying.
+            if (dead_anim > 0.01f && dead_anim < 0.03f)
+            {
+                puan_yazma_ui.GetComponent<Text>().enabled = true;
+                puan_yazma_ui.GetComponent<Animation>().Play("puan_+1");
+                ui_goster = true;
+                camtamir_nesne.GetComponent<camtamir5>().zombi_iceride = false;
+            }
+            GetComponent<CapsuleCollider>().enabled = false;
+            GetComponent<zombi6>().enabled = false;
+            GetComponent<NavMeshAgent>().enabled = false;
+
+            GetComponent<Animation>().Play("zombi_dead");
+
+            // After 1.75 s the animation stops and the object is scheduled for removal 8 s later.
+            if (dead_anim > 1.75)
+            {
+                GetComponent<Animation>().Stop("zombi_dead");
+                Destroy(gameObject, 8);
+            }
+            // Drops only appear when zombi6 reports the enemy inside; otherwise the roll is used
+            // for nothing.
+            if (dead_anim > 0.01f && dead_anim < 0.03f)
+            {
+                random_deger = Random.Range(1, 32);
+                Debug.Log(random_deger);
+                if (random_deger == 5)
+                {
+                    if (GetComponent<zombi6>().zombi_iceride == true)
+                    {
+                        GameObject a = Instantiate(mermi_kutu, spawn_hedef.transform.position, spawn_hedef.transform.rotation) as GameObject;
+                    }
+
+                }
+                if (random_deger == 8)
+                {
+                    if (GetComponent<zombi6>().zombi_iceride == true)
+                    {
+                        GameObject b = Instantiate(tamir_cam_kutu, spawn_hedef.transform.position, spawn_hedef.transform.rotation) as GameObject;
+                    }
+
+                }
+                lwl_kontrol2.zombi_sayi += 1;
+                toplam_puan += zombi_puan;
+                scoreui.gelen_puan += zombi_puan;
+            }
+        }
+    }
+    void OnTriggerEnter(Collider mermigirdi)
+    {
+        if (mermigirdi.gameObject.tag == "m9_mermi")
+        {
+            // Destroys the cached tagged bullet, then applies the shared static damage value.
+            Destroy(m9_mermii,0.0000000000000001f);
+            zombican1 -= m9_mermi_hasar;
+        }
+    }
+}
