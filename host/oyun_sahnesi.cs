@@ -63,6 +63,12 @@ public static partial class oyun_sahnesi {
         return b;
     }
 
+    /// <summary>A prefab: an object kept out of the scene, for Instantiate to clone.</summary>
+    public static GameObject kalip(string ad, string etiket)
+    {
+        return Motor.kalip(nesne(ad, etiket, 0, 0, 0));
+    }
+
     /// <summary>The first live object of the scene with that name.</summary>
     public static GameObject bul(string ad)
     {

@@ -18,6 +18,14 @@ namespace UnityEngine
 
         internal static void kaydet(GameObject g) { nesneler.Add(g); }
 
+        /// <summary>Takes an object out of the scene to serve as a prefab: it gets no messages, no tag
+        /// lookup or trigger finds it, and Instantiate clones it into the scene.</summary>
+        public static GameObject kalip(GameObject g)
+        {
+            nesneler.Remove(g);
+            return g;
+        }
+
         /// <summary>Clears the scene before the host builds the next one; Awake waits for sahne_bitir.</summary>
         public static void sahne_baslat()
         {
