@@ -23,6 +23,6 @@ public class kurusnlarui : MonoBehaviour {
 	}
 	void Update()
 	{
-		yazi.text = gelen_puan.ToString ();
+		yazi.text = scoreui.gelen_puan.ToString ();
 	}
 }
