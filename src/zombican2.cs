@@ -36,7 +36,7 @@ public class zombican2 : MonoBehaviour {
     {
         toplam_puan = 0;
         zombi_disarida_aq = true;
-        camtamir_nesne = GameObject.FindGameObjectWithTag("cam_tamir3");
+        camtamir_nesne = GameObject.FindGameObjectWithTag("cam_tamir2");
         zombikafa = GameObject.FindGameObjectWithTag("test_hs");
         hsdamagegelen = zombikafa.GetComponent<zombi_hs_test>().soncanhs;
         m9_mermii = GameObject.FindGameObjectWithTag("m9_mermi");
