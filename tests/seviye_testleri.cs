@@ -12,15 +12,17 @@ public class seviye_testleri {
         Assert.Contains("scene 1 loaded", oyun.komut("click 120 560"));
         oyun.komut("wait 1");
 
+        Assert.Contains("Text mermiui: 12/36", oyun.komut("show"));
+        oyun.komut("hold fire");
+        oyun.komut("wait 0.1");
+        oyun.komut("release fire");
         scoreui.gelen_puan = 25;
-        m9_ates.m9kursun = mermiui.mermisayi = 7;
-        m9_ates.m9kalankursun = mermiui.kalanmermi = 24;
         ui_kontrol.canvas1 = true;
         oyun.komut("wait 0.5");
         string ekran = oyun.komut("show");
         Assert.Contains("Text scoreui: 25", ekran);
         Assert.Contains("Text kurusnlarui: 25", ekran);
-        Assert.Contains("Text mermiui: 7/24", ekran);
+        Assert.Contains("Text mermiui: 11/36", ekran);
         Assert.Contains("Text puan_+1: +1", ekran);
         Assert.Equal("puan_+1", GameObject.FindGameObjectWithTag("puan_+1").GetComponent<Animation>().oynayan);
 
