@@ -32,20 +32,20 @@ public class gui_ayarlar : MonoBehaviour
         {
             QualitySettings.SetQualityLevel(1);
         }
-        if (TexturehSliderValue2 < 2.5f && TexturehSliderValue2>1)
+        if (TexturehSliderValue2 < 2.5f && TexturehSliderValue2>=1)
         {
             QualitySettings.SetQualityLevel(3);
         }
-        if (TexturehSliderValue2 < 3.5f && TexturehSliderValue2 > 2.5f)
+        if (TexturehSliderValue2 < 3.5f && TexturehSliderValue2 >= 2.5f)
         {
             QualitySettings.SetQualityLevel(4);
         }
-        if (TexturehSliderValue2 < 4.5f && TexturehSliderValue2 > 3.5f)
+        if (TexturehSliderValue2 < 4.5f && TexturehSliderValue2 >= 3.5f)
         {
             Debug.Log("4. kalite");
             QualitySettings.SetQualityLevel(5);
         }
-        if (TexturehSliderValue2 < 6.3f && TexturehSliderValue2 > 4.5f)
+        if (TexturehSliderValue2 < 6.3f && TexturehSliderValue2 >= 4.5f)
         {
             Debug.Log("max kalite");
             QualitySettings.SetQualityLevel(6);
@@ -198,20 +198,20 @@ public class gui_ayarlar : MonoBehaviour
                 {
                     QualitySettings.SetQualityLevel(1);
                 }
-                if (TexturehSliderValue2 < 2.5f && TexturehSliderValue2 > 1)
+                if (TexturehSliderValue2 < 2.5f && TexturehSliderValue2 >= 1)
                 {
                     QualitySettings.SetQualityLevel(3);
                 }
-                if (TexturehSliderValue2 < 3.5f && TexturehSliderValue2 > 2.5f)
+                if (TexturehSliderValue2 < 3.5f && TexturehSliderValue2 >= 2.5f)
                 {
                     QualitySettings.SetQualityLevel(4);
                 }
-                if (TexturehSliderValue2 < 4.5f && TexturehSliderValue2 > 3.5f)
+                if (TexturehSliderValue2 < 4.5f && TexturehSliderValue2 >= 3.5f)
                 {
                     Debug.Log("4. kalite");
                     QualitySettings.SetQualityLevel(5);
                 }
-                if (TexturehSliderValue2 < 6.3f && TexturehSliderValue2 > 4.5f)
+                if (TexturehSliderValue2 < 6.3f && TexturehSliderValue2 >= 4.5f)
                 {
                     Debug.Log("max kalite");
                     QualitySettings.SetQualityLevel(6);
