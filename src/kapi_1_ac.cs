@@ -41,7 +41,7 @@ public class kapi_1_ac : MonoBehaviour {
             kapi1_buton.GetComponent<Image>().enabled = false;
         }
 
-        if (kapi_acildi == true&&lwl_kontrol.TexturehSliderValue2>=4)
+        if (kapi_acildi == true&&gui_ayarlar.TexturehSliderValue2>=4)
         {
             terrain1.GetComponent<Terrain>().enabled = true;
             terrain2.GetComponent<Terrain>().enabled = true;
