@@ -138,7 +138,7 @@ public class oynatici {
                 kare();
                 break;
             case "axis":
-                Input.eksenler[p[1]] = sayi(p[2]);
+                Input.eksenler[string.Join(" ", p, 1, p.Length - 2)] = sayi(p[p.Length - 1]);
                 break;
             case "show":
                 rapor.Append(ekran());

@@ -110,7 +110,7 @@ public class player_can : MonoBehaviour {
 			
 			
 			GUI.Label( new Rect(Screen.width/2 - 130 , Screen.height/2 +140 ,100,130 ),"Total Kill:",customButton2);
-			GUI.Label( new Rect(Screen.width/2 +50 , Screen.height/2 +140,100,130 ),lwl_kontrol.zombi_sayi.ToString(),customButton2);
+			GUI.Label( new Rect(Screen.width/2 +50 , Screen.height/2 +140,100,130 ),lwl_kontrol2.zombi_sayi.ToString(),customButton2);
 			
 			if (GUI.Button( new Rect(Screen.width/2  -244 +110, Screen.height/2 +55,80,30), "RETY" )){
 				zamannnnnnnn =0;

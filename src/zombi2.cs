@@ -117,9 +117,9 @@ public class zombi2 : MonoBehaviour
 		zombi_iceri_girdi ();
 		playere_vurma ();
 
-        // lwl_kontrol.zombi_sayi of one or more raises hiz to 0.08, which speeds the approach
+        // lwl_kontrol2.zombi_sayi (the kills) of one or more raises hiz to 0.08, which speeds the approach
         // lerp.
-        if(lwl_kontrol.zombi_sayi >= 1)
+        if(lwl_kontrol2.zombi_sayi >= 1)
         {
             hiz = 0.08f;
         }
