@@ -20,22 +20,20 @@ public class cam_tamir2_lazm : MonoBehaviour {
 
     void OnTriggerEnter(Collider iceride)
     {
-        // Enter maps orta2 to orta and orta1 to sol.
+        // Enter maps orta2 to sol and orta1 to orta, as Exit does (and as cam_tamir1_lazm).
         if (iceride.gameObject.tag == "cam2_orta2") {
-            orta_iceride = true;
+            sol_iceride = true;
         }
         if (iceride.gameObject.tag == "cam2_orta3") {
             sag_iceride = true;
         }
         if (iceride.gameObject.tag == "cam2_orta1") {
-            sol_iceride = true;
+            orta_iceride = true;
         }
     }
 
     void OnTriggerExit(Collider disarida)
     {
-        // Exit maps orta2 to sol and orta1 to orta, the opposite of Enter, so one pair of flags
-        // can stay stale after a board leaves.
         if (disarida.gameObject.tag == "cam2_orta2") {
             sol_iceride = false;
         }
