@@ -31,11 +31,11 @@ public static partial class oyun_sahnesi {
         tamir_kutu_betik.isik = tamir_kutu;
         tamir_kutu_betik.cekicc = tamir_kutu;
 
-        // The panes: window 1's are cam1_orta2 (left), cam1_orta1 (middle), cam1_orta3 (right), as
-        // cam_tamir1_lazm names them; the others' camN_sol1, camN_orta1, camN_sag1.
-        string[] sol = { "cam1_orta2", "cam2_sol1", "cam3_sol1", "cam4_sol1", "cam5_sol1" };
+        // The panes: window 1's are cam1_orta3 (left), cam1_orta1 (middle), cam1_orta2 (right), in the
+        // order zombi2 smashes them, as the other windows' camN_sol1, camN_sag1, camN_orta1 go.
+        string[] sol = { "cam1_orta3", "cam2_sol1", "cam3_sol1", "cam4_sol1", "cam5_sol1" };
         string[] orta = { "cam1_orta1", "cam2_orta1", "cam3_orta1", "cam4_orta1", "cam5_orta1" };
-        string[] sag = { "cam1_orta3", "cam2_sag1", "cam3_sag1", "cam4_sag1", "cam5_sag1" };
+        string[] sag = { "cam1_orta2", "cam2_sag1", "cam3_sag1", "cam4_sag1", "cam5_sag1" };
         string[] iceride = { "cam_iceride1", "cam_iceride2", "cam_iceride3_", "cam_iceride4", "cam_iceride5" };
         Transform[] sol_cam = new Transform[5], orta_cam = new Transform[5], sag_cam = new Transform[5];
         Transform[] sol_hedef = new Transform[5], orta_hedef = new Transform[5], sag_hedef = new Transform[5];

@@ -7,7 +7,7 @@ public class cam_testleri {
 
     // Each window's panes: left, right, middle.
     static readonly string[][] camlar = {
-        new[] { "cam1_orta2", "cam1_orta3", "cam1_orta1" }, new[] { "cam2_sol1", "cam2_sag1", "cam2_orta1" },
+        new[] { "cam1_orta3", "cam1_orta2", "cam1_orta1" }, new[] { "cam2_sol1", "cam2_sag1", "cam2_orta1" },
         new[] { "cam3_sol1", "cam3_sag1", "cam3_orta1" }, new[] { "cam4_sol1", "cam4_sag1", "cam4_orta1" },
         new[] { "cam5_sol1", "cam5_sag1", "cam5_orta1" } };
 
