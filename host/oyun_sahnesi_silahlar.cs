@@ -163,7 +163,9 @@ public static partial class oyun_sahnesi {
         m40_a.mermi = mermi;
         m40_a.mermi_cikis = nesne("m40a5_namlu_ucu", null, 0.3f, 1.5f, 1.5f);
         m40_a.m40a5_mermi = 20;
-        m40_a.ates_zaman_ara = 2f;
+        // Not under 2.4 (ateszaman's start value, never counted up): below it, ateset fires a shot by
+        // itself the frame after the buy.
+        m40_a.ates_zaman_ara = 2.4f;
         m40_a.silah_ui_mermiyaz = m40_p[3];
         m40_a.atesefect2 = efekt("m40a5_ates_efekti");
 

@@ -129,9 +129,8 @@ public class ak47_ates : MonoBehaviour {
     }
 
     public void mermi_damage_ak47() {
-        // Damage is written to all zombie types only while galil_duvar_al is set, not while the
-        // rifle is shown.
-        if (galil_duvar.galil_duvar_al == true) {
+        // Damage is written to all zombie types while the rifle is shown.
+        if (ak47_göster == true) {
             zombican.m9_mermi_hasar = ak47_damage;
             zombican2.m9_mermi_hasar = ak47_damage;
             zombican3.m9_mermi_hasar = ak47_damage;

@@ -99,14 +99,14 @@ public class m40a5_ates : MonoBehaviour {
 		ateset ();
 
 		// Hold-to-fire: a shot goes out on the first frame (zaman2 under 0.01) and again once past
-		// 2.4 s; reset at 2.44 gives roughly one shot per 2.4 s while held.
+		// 2.4 s; reset at once past 2.4 gives one shot per 2.4 s while held.
 		if (ateszamanart) {
 			zaman2 += Time.deltaTime;
 			if (zaman2 < 0.01f || zaman2 > 2.4f) {
 				ates_invoke ();
 
 			}
-			if (zaman2 > 2.44) {
+			if (zaman2 > 2.4) {
 				zaman2 = 0;
 			}
 		}

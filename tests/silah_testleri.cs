@@ -1,0 +1,222 @@
+using UnityEngine;
+using Xunit;
+
+/// <summary>Jobs 14, 15 and 16 (the starting pistol, the wall weapons, the mystery box) run through the
+/// host as a player would, then the rules they rest on.</summary>
+public class silah_testleri {
+
+    static oynatici baslat()
+    {
+        oynatici oyun = new oynatici();
+        oyun.baslat();
+        oyun.komut("click 120 560");
+        oyun.komut("wait 1");
+        return oyun;
+    }
+
+    static int sayi(string ad)
+    {
+        int n = 0;
+        foreach (GameObject g in Motor.nesneler) if (g && g.name == ad) n++;
+        return n;
+    }
+
+    static bool gorunur(string ad) { return oyun_sahnesi.bul(ad).GetComponent<MeshRenderer>().enabled; }
+
+    [Fact]
+    public void m9_mermi_ve_kovan_atar_gorus_seker_zombiyi_vurur()
+    {
+        oynatici oyun = baslat();
+        // Window 1's zombie, moved into the pistol's line of fire.
+        GameObject zombi = oyun_sahnesi.bul("zombi1");
+        zombi.transform.position = new Vector3(0.3f, 0, 3);
+        oyun.komut("hold fire");
+        Assert.True(FirstPersonController.lazim3 > 0);
+        oyun.komut("wait 0.1");
+        Assert.Contains("Text mermiui: 11/36", oyun.komut("show"));
+        Assert.Equal(1, sayi("mermi(Clone)"));
+        Assert.Equal(1, sayi("m9_kovan(Clone)"));
+        Assert.Equal(1, oyun_sahnesi.bul("m9").GetComponent<AudioSource>().oynatma_sayisi);
+        Assert.Equal("ui_top", oyun_sahnesi.bul("croshair_ust").GetComponent<Animation>().oynayan);
+        oyun.komut("wait 0.5");
+        Assert.Contains("Text mermiui: 11/36", oyun.komut("show"));
+        Assert.Equal(75, zombi.GetComponent<zombican>().zombican1);
+        Vector3 kovan = oyun_sahnesi.bul("m9_kovan(Clone)").transform.position;
+        Assert.True(kovan.x > 0.35f && kovan.y < 1.55f);
+        oyun.komut("wait 0.4");
+        oyun.komut("release fire");
+        Assert.Contains("Text mermiui: 10/36", oyun.komut("show"));
+        oyun.komut("wait 2.6");
+        Assert.Equal(0, sayi("m9_kovan(Clone)") + sayi("mermi(Clone)"));
+
+        oyun.komut("axis Fire1 1");
+        oyun.komut("wait 0.1");
+        oyun.komut("axis Fire1 0");
+        Assert.Equal(1, sayi("raygun_mermi(Clone)"));
+        Assert.Equal(11, oyun_sahnesi.bul("adam").GetComponent<adam>().m9kursun);
+    }
+
+    [Fact]
+    public void duvar_silahlari_alinir_ve_kendi_kurallariyla_ates_eder()
+    {
+        oynatici oyun = baslat();
+        scoreui.gelen_puan = 1000;
+        oyun.komut("axis Horizontal -1");
+        oyun.komut("wait 8");
+        oyun.komut("axis Horizontal 0");
+        Assert.Contains("Text m40a5_al_yazi: M40A5: 100 points", oyun.komut("show"));
+        oyun.komut("press buy_m40a5");
+        Assert.Equal(900, scoreui.gelen_puan);
+        Assert.False(gorunur("m9_govde"));
+        oyun.komut("wait 3.1");
+        Assert.True(gorunur("m40a5_govde"));
+        Assert.Contains("Text mermiui: 30/20", oyun.komut("show"));
+        oyun.komut("hold fire");
+        oyun.komut("wait 2.6");
+        oyun.komut("release fire");
+        Assert.Contains("Text mermiui: 28/20", oyun.komut("show"));
+        Assert.Equal(40, zombican.m9_mermi_hasar);
+
+        oyun.komut("axis Horizontal -1");
+        oyun.komut("wait 2");
+        oyun.komut("axis Horizontal 0");
+        string ekran = oyun.komut("show");
+        Assert.DoesNotContain("m40a5_al_yazi", ekran);
+        Assert.Contains("Text galil_yazi: Galil: 500 points", ekran);
+        oyun.komut("press buy_galil");
+        Assert.Equal(400, scoreui.gelen_puan);
+        Assert.False(gorunur("m40a5_govde"));
+        oyun.komut("wait 2.8");
+        Assert.True(gorunur("galil_govde"));
+        Assert.Contains("Text mermiui: 30/90", oyun.komut("show"));
+        oyun.komut("hold fire");
+        oyun.komut("wait 0.25");
+        oyun.komut("release fire");
+        Assert.Contains("Text mermiui: 27/90", oyun.komut("show"));
+        Assert.Equal(3, sayi("kovan(Clone)"));
+        Assert.Equal(30, zombican.m9_mermi_hasar);
+
+        oyun.komut("axis Horizontal -1");
+        oyun.komut("wait 2");
+        oyun.komut("axis Horizontal 0");
+        oyun.komut("press buy_shotgun");
+        Assert.Equal(100, scoreui.gelen_puan);
+        Assert.False(gorunur("galil_govde"));
+        oyun.komut("wait 2.8");
+        Assert.True(gorunur("pompali1_govde"));
+        oyun.komut("hold fire");
+        oyun.komut("wait 0.1");
+        oyun.komut("release fire");
+        Assert.Contains("Text mermiui: 1/20", oyun.komut("show"));
+        Assert.Equal(5, sayi("mermi(Clone)"));
+        Assert.Equal(15, zombican.m9_mermi_hasar);
+    }
+
+    // The water pistol's and the shotgun's Start runs only when the box turns them on (m9_ates.Start
+    // turns them off first), putting their reserve back to 90 and 20 over the box's 120 and 24.
+    [Theory]
+    [InlineData(14, "su_tabanca_govde", "30/90", 0.5f, "mermi(Clone)", 2, 15)]
+    [InlineData(1, "pompali1_govde", "2/20", 2f, "mermi(Clone)", 5, 15)]
+    [InlineData(5, "galil_govde", "30/120", 0.25f, "kovan(Clone)", 3, 30)]
+    [InlineData(13, "ak47_govde", "30/120", 0.25f, "kovan(Clone)", 3, 30)]
+    [InlineData(0, "raygun_govde", "10/60", 2f, "raygun_mermi_yeni(Clone)", 1, 100)]
+    [InlineData(6, "bow_yay", "1/16", 3.5f, "ok(Clone)", 1, 150)]
+    public void kutu_her_silahi_verir_ve_silah_ates_eder(int tohum, string parca, string mermi, float sure, string mermisi, int kac, int hasar)
+    {
+        oynatici oyun = baslat();
+        scoreui.gelen_puan = 950;
+        oyun.oyuncu.transform.position = new Vector3(-70, 0, 0);
+        oyun.komut("wait 0.1");
+        Random.InitState(tohum);
+        oyun.komut("press box_open");
+        Assert.Equal(0, scoreui.gelen_puan);
+        oyun.komut("wait 3.1");
+        oyun.komut("press box_take");
+        Assert.False(gorunur("m9_govde"));
+        oyun.komut("wait 3.1");
+        Assert.True(gorunur(parca));
+        Assert.Contains("Text mermiui: " + mermi, oyun.komut("show"));
+        oyun.komut("hold fire");
+        oyun.komut("wait " + sure.ToString(System.Globalization.CultureInfo.InvariantCulture));
+        oyun.komut("release fire");
+        Assert.Equal(kac, sayi(mermisi));
+        Assert.Equal(hasar, zombican.m9_mermi_hasar);
+    }
+
+    [Fact]
+    public void doldururken_ates_yok_ve_yedekten_alir()
+    {
+        oynatici oyun = baslat();
+        m9_ates.m9kursun = 1;
+        oyun.komut("hold fire");
+        oyun.komut("wait 0.2");
+        Assert.Contains("Text mermiui: 12/24", oyun.komut("show"));
+        oyun.komut("wait 4.1");
+        Assert.Contains("Text mermiui: 12/24", oyun.komut("show"));
+        oyun.komut("wait 0.3");
+        oyun.komut("release fire");
+        Assert.Contains("Text mermiui: 11/24", oyun.komut("show"));
+
+        scoreui.gelen_puan = 600;
+        oyun.oyuncu.transform.position = new Vector3(-40, 0, 0);
+        oyun.komut("wait 0.1");
+        oyun.komut("press buy_m40a5");
+        oyun.komut("wait 3.1");
+        m40a5_ates.m40a5_jarjor = 1;
+        oyun.komut("hold fire");
+        oyun.komut("wait 2.5");
+        Assert.Contains("Text mermiui: 5/15", oyun.komut("show"));
+        oyun.komut("release fire");
+
+        oyun.oyuncu.transform.position = new Vector3(-50, 0, 0);
+        oyun.komut("wait 0.1");
+        oyun.komut("press buy_galil");
+        oyun.komut("wait 2.8");
+        oyun_sahnesi.bul("galil").GetComponent<galil_ates>().galil_jarjor = 1;
+        galil_ates.galil_mermi = 29;
+        oyun.komut("hold fire");
+        oyun.komut("wait 0.5");
+        oyun.komut("release fire");
+        Assert.Contains("Text mermiui: 0/29", oyun.komut("show"));
+        Assert.Equal(1, sayi("kovan(Clone)"));
+    }
+
+    [Fact]
+    public void alim_ve_kutu_puani_yetmezse_bir_sey_olmaz()
+    {
+        oynatici oyun = baslat();
+        string[] butonlar = { "buy_m40a5", "buy_galil", "buy_shotgun", "box_open" };
+        int[] fiyatlar = { 100, 500, 300, 950 };
+        for (int i = 0; i < 4; i++)
+        {
+            oyun.oyuncu.transform.position = new Vector3(-40 - 10 * i, 0, 0);
+            oyun.komut("wait 0.1");
+            scoreui.gelen_puan = fiyatlar[i] - 1;
+            oyun.komut("press " + butonlar[i]);
+            Assert.Equal(fiyatlar[i] - 1, scoreui.gelen_puan);
+        }
+        Assert.True(gorunur("m9_govde"));
+        Assert.False(m40a5_duvar.m40a5_takip || galil_duvar.galil_duvar_al || pompali1_duvar.pompali_duvar_al);
+        Assert.False(oyun_sahnesi.bul("kutu_random_silah").GetComponent<kutu_random_silah>().kapak_anim);
+    }
+
+    [Fact]
+    public void kutudan_silah_yalniz_3_ile_7_5_saniye_arasinda_alinir()
+    {
+        oynatici oyun = baslat();
+        kutu_random_silah kutu = oyun_sahnesi.bul("kutu_random_silah").GetComponent<kutu_random_silah>();
+        scoreui.gelen_puan = 950;
+        oyun.oyuncu.transform.position = new Vector3(-70, 0, 0);
+        oyun.komut("wait 0.1");
+        Random.InitState(13);
+        oyun.komut("press box_open");
+        oyun.komut("wait 2.9");
+        kutu.random_silah_al();
+        Assert.False(ak47_ates.ak47_göster);
+        oyun.komut("wait 4.7");
+        Assert.Contains("Image kutu_al_buton", oyun.komut("show"));
+        oyun.komut("press box_take");
+        Assert.False(ak47_ates.ak47_göster);
+        Assert.True(gorunur("m9_govde"));
+    }
+}
