@@ -198,6 +198,12 @@ public static partial class oyun_sahnesi {
         s5.enemy = zombi_5; s5.spawnPoints = spawn_noktalari(5, 100); s5.enabled = false;
         zombi_spawn6 s6 = kontrol.AddComponent<zombi_spawn6>();
         s6.enemy = zombi_6; s6.spawnPoints = spawn_noktalari(6, 120); s6.enabled = false;
+
+        // lwl_kontrol2 comes after the scene's zombies, so its Start sets the round count to 0 after
+        // they (the spawners' templates) have counted themselves, and before the doors, whose Update
+        // turns their spawners off again after it has turned them all on.
+        GameObject tur = bul("lwl_kontrol2");
+        if (tur) { Motor.nesneler.Remove(tur); Motor.nesneler.Add(tur); }
     }
 
     /// <summary>A window pane at z = 10: held in place until a zombie frees it to fall.</summary>

@@ -64,7 +64,7 @@ public class zombi_giris : MonoBehaviour {
 		orta3=GameObject.FindGameObjectWithTag("cam1_orta3");
 
 		player_vur = false;
-
+		player = GameObject.FindGameObjectWithTag("Player").transform;
 		GetComponent<NavMeshAgent>().speed = 0f;
 
 		nav = GetComponent<NavMeshAgent>();
@@ -214,9 +214,9 @@ public class zombi_giris : MonoBehaviour {
 
 	
 				
-				// Sets the agent speed but no destination here, so movement relies on whatever
-				// destination the agent already has.
+				// Sets the agent's destination to the player and its speed in the moving half.
 				if(zombi_iceride && !player_vur){
+					nav.SetDestination(player.position);
 
 					GetComponent<BoxCollider>().enabled=true;
 

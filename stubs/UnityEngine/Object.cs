@@ -27,6 +27,7 @@ namespace UnityEngine
 
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
         {
+            if (!original) throw new ArgumentException("The Object you want to instantiate is null.");
             GameObject kaynak = original as GameObject ?? ((Component)original).gameObject;
             GameObject kopya = Motor.kopyala(kaynak);
             kopya.transform.position = position;
