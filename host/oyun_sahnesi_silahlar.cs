@@ -248,7 +248,9 @@ public static partial class oyun_sahnesi {
         nesne("adam_mermi_cikis", "mermi_cikis1", 0.3f, 1.5f, 1.2f);
         nesne("adam", null, 0, 0, 0).AddComponent<adam>().mermi = adam_mermisi;
 
-        nesne("ates_sag_buton", null, 0, 0, 0).AddComponent<ates_sag_buton>();
+        // The fire button's touch control: it sends OnClickDown to its object.
+        GameObject ates_sag = nesne("ates_sag_buton", null, 0, 0, 0);
+        ates_sag.AddComponent<ates_sag_buton>();
 
         // The crosshair: its four parts are what m9_ates finds by tag.
         ui_hareket ui_h = nesne("ui_hareket", null, 0, 0, 0).AddComponent<ui_hareket>();
@@ -534,6 +536,7 @@ public static partial class oyun_sahnesi {
         // The on-screen buttons.
         oyun.butonlar["fire"] = new buton {
             tut = () => {
+                Motor.mesaj_gonder(ates_sag, "OnClickDown");
                 m9_a.ateszaman_artt();
                 m40_a.ateszaman_art_m40a5();
                 pompali_a.zaman_art();

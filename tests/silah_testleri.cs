@@ -30,7 +30,9 @@ public class silah_testleri {
         // Window 1's zombie, moved into the pistol's line of fire.
         GameObject zombi = oyun_sahnesi.bul("zombi1");
         zombi.transform.position = new Vector3(0.3f, 0, 3);
+        Debug.kayit.Clear();
         oyun.komut("hold fire");
+        Assert.Contains("asdddd", Debug.kayit);
         Assert.True(FirstPersonController.lazim3 > 0);
         oyun.komut("wait 0.1");
         Assert.Contains("Text mermiui: 11/36", oyun.komut("show"));

@@ -160,6 +160,14 @@ namespace UnityEngine
                 if (c is MonoBehaviour m && m.uyandi && !m.yok_edildi) m.mesaj(ad, a);
         }
 
+        /// <summary>Sends a message by name to every script of the object, as a touch control sends
+        /// its OnClickDown to the object it sits on.</summary>
+        public static void mesaj_gonder(GameObject g, string ad)
+        {
+            foreach (Component c in g.bilesenler.ToArray())
+                if (c is MonoBehaviour m && !m.yok_edildi) m.mesaj(ad);
+        }
+
         internal static void yok_et(Object obj, float t)
         {
             if (!yok_edilecek.ContainsKey(obj)) yok_edilecek[obj] = t;
