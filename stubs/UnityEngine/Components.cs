@@ -25,12 +25,12 @@ namespace UnityEngine
         public bool useGravity = true;
         public bool freezeRotation;
         public RigidbodyConstraints constraints;
-        public float mass = 1f;
-        public Vector3 velocity;
+        internal Vector3 velocity;
 
+        /// <summary>A force over one fixed step, on a body of mass 1.</summary>
         public void AddForce(float x, float y, float z)
         {
-            velocity = velocity + new Vector3(x, y, z) * (0.02f / mass);
+            velocity = velocity + new Vector3(x, y, z) * Motor.sabit_adim;
         }
 
         /// <summary>One physics step: gravity, then the move, on the axes not frozen.</summary>
@@ -84,7 +84,6 @@ namespace UnityEngine
         /// <summary>The clip playing (null when stopped) and how many times Play was called.</summary>
         public string oynayan;
         public int oynatma_sayisi;
-        public bool isPlaying { get { return oynayan != null; } }
 
         public bool Play() { return Play("varsayilan"); }
 
@@ -115,9 +114,9 @@ namespace UnityEngine
         public float startSpeed;
         public float startSize;
         public Color startColor;
-        public bool isPlaying;
-        public void Play() { isPlaying = true; }
-        public void Stop() { isPlaying = false; }
+        public bool oynuyor;
+        public void Play() { oynuyor = true; }
+        public void Stop() { oynuyor = false; }
     }
 
     public class Light : Behaviour

@@ -12,9 +12,8 @@ namespace UnityEngine
     public class GUIContent
     {
         public string text;
-        public Texture image;
 
-        public GUIContent(string text, Texture image) { this.text = text; this.image = image; }
+        public GUIContent(string text, Texture image) { this.text = text; }
     }
 
     public static class GUI

@@ -49,11 +49,10 @@ namespace UnityEngine
     {
         public static int width = 1334;
         public static int height = 750;
-        public static bool fullScreen;
 
         public static void SetResolution(int w, int h, bool fullscreen)
         {
-            width = w; height = h; fullScreen = fullscreen;
+            width = w; height = h;
         }
     }
 

@@ -5,7 +5,7 @@ namespace UnityEngine.UI
     public class Text : MonoBehaviour
     {
         public string text = "";
-        public Color color = Color.white;
+        public Color color = new Color(1, 1, 1);
     }
 
     public class Image : MonoBehaviour
