@@ -68,16 +68,16 @@ namespace UnityEngine
                 sabit_birikim -= sabit_adim;
                 if (Time.timeScale <= 0) continue;
                 Time.deltaTime = sabit_adim * Time.timeScale;
-                gonder("FixedUpdate", true);
+                gonder("FixedUpdate");
                 fizik(Time.deltaTime);
                 tetikleyiciler();
             }
             Time.deltaTime = dt * Time.timeScale;
             baslat();
-            gonder("Update", true);
+            gonder("Update");
             GUI.ekran.Clear();
             GUI.ciziliyor = true;
-            gonder("OnGUI", true);
+            gonder("OnGUI");
             GUI.ciziliyor = false;
             GUI.tiklama = null;
             sil(Time.deltaTime);
@@ -100,7 +100,7 @@ namespace UnityEngine
                 }
         }
 
-        static void gonder(string ad, bool etkin_olanlar)
+        static void gonder(string ad)
         {
             foreach (MonoBehaviour m in betikler())
                 if (m.basladi && m.enabled && !m.yok_edildi && !m.gameObject.yok_edildi) m.mesaj(ad);
