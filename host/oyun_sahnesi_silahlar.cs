@@ -4,9 +4,9 @@ using UnityEngine.UI;
 public static partial class oyun_sahnesi {
 
     /// <summary>
-    /// The weapons in the player's hands (all at one point in front of the player, facing +z, as the
-    /// engine stand-in has no parenting), their bullets and casings, the crosshair, the wall-buy spots,
-    /// the mystery box and the doors. Only the m9 is shown at start.
+    /// The weapons in the player's hands (hung under the camera, in front of the player), their bullets
+    /// and casings, the crosshair, the wall-buy spots, the mystery box and the doors. Only the m9 is
+    /// shown at start.
     /// </summary>
     static void silahlar_kur(oynatici oyun)
     {
@@ -46,7 +46,7 @@ public static partial class oyun_sahnesi {
 
         // m9, the starting pistol: the script on "m9", its five meshes; "m9tekili_kutu" is the ammo
         // crate's marker.
-        GameObject m9 = nesne("m9", "silah_m9", 0.3f, 1.5f, 0.6f);
+        GameObject m9 = elde("m9", "silah_m9", 0.3f, 1.5f, 0.6f);
         m9_ates m9_a = m9.AddComponent<m9_ates>();
         m9.AddComponent<Animation>();
         m9.AddComponent<AudioSource>();
@@ -61,7 +61,7 @@ public static partial class oyun_sahnesi {
 
         // m40a5, the sniper rifle: the script on "m40a5" with a mesh too, and six meshes;
         // "m40a5_silah_asil" is its body and its crate marker.
-        GameObject m40 = nesne("m40a5", null, 0.3f, 1.5f, 0.6f);
+        GameObject m40 = elde("m40a5", null, 0.3f, 1.5f, 0.6f);
         m40a5_ates m40_a = m40.AddComponent<m40a5_ates>();
         m40.AddComponent<MeshRenderer>().enabled = false;
         m40.AddComponent<Animation>();
@@ -77,7 +77,7 @@ public static partial class oyun_sahnesi {
         };
         m40_p[2].AddComponent<Animation>();
 
-        GameObject galil = nesne("galil", null, 0.3f, 1.5f, 0.6f);
+        GameObject galil = elde("galil", null, 0.3f, 1.5f, 0.6f);
         galil_ates galil_a = galil.AddComponent<galil_ates>();
         galil.AddComponent<AudioSource>();
         GameObject[] galil_p = {
@@ -89,7 +89,7 @@ public static partial class oyun_sahnesi {
         };
         galil_p[2].AddComponent<Animation>();
 
-        GameObject pompali = nesne("pompali1", null, 0.3f, 1.5f, 0.6f);
+        GameObject pompali = elde("pompali1", null, 0.3f, 1.5f, 0.6f);
         pompali1_ates pompali_a = pompali.AddComponent<pompali1_ates>();
         pompali.AddComponent<AudioSource>();
         GameObject[] pompali_p = {
@@ -100,7 +100,7 @@ public static partial class oyun_sahnesi {
         pompali_p[1].AddComponent<Animation>();
         pompali_p[2].AddComponent<Animation>();
 
-        GameObject su = nesne("su_tabanca", null, 0.3f, 1.5f, 0.6f);
+        GameObject su = elde("su_tabanca", null, 0.3f, 1.5f, 0.6f);
         su_tabanca_ates su_a = su.AddComponent<su_tabanca_ates>();
         su.AddComponent<AudioSource>();
         GameObject[] su_p = {
@@ -111,7 +111,7 @@ public static partial class oyun_sahnesi {
         };
         su_p[2].AddComponent<Animation>();
 
-        GameObject ak = nesne("ak47", null, 0.3f, 1.5f, 0.6f);
+        GameObject ak = elde("ak47", null, 0.3f, 1.5f, 0.6f);
         ak47_ates ak_a = ak.AddComponent<ak47_ates>();
         ak.AddComponent<AudioSource>();
         GameObject[] ak_p = {
@@ -122,7 +122,7 @@ public static partial class oyun_sahnesi {
         };
         ak_p[3].AddComponent<Animation>();
 
-        GameObject raygun = nesne("raygun", null, 0.3f, 1.5f, 0.6f);
+        GameObject raygun = elde("raygun", null, 0.3f, 1.5f, 0.6f);
         raygun_ates raygun_a = raygun.AddComponent<raygun_ates>();
         raygun.AddComponent<Animation>();
         raygun.AddComponent<AudioSource>();
@@ -136,7 +136,7 @@ public static partial class oyun_sahnesi {
             silah_parca("raygun_kabza", null, false),
         };
 
-        GameObject bow = nesne("bow", null, 0.3f, 1.5f, 0.6f);
+        GameObject bow = elde("bow", null, 0.3f, 1.5f, 0.6f);
         bow_ates bow_a = bow.AddComponent<bow_ates>();
         bow.AddComponent<AudioSource>();
         GameObject[] bow_p = {
@@ -151,17 +151,17 @@ public static partial class oyun_sahnesi {
         // The weapons' own fields.
         m9_a.damage = 25;
         m9_a.mermi = mermi;
-        m9_a.mermi_cikis = nesne("m9_namlu_ucu", null, 0.3f, 1.5f, 1.2f);
+        m9_a.mermi_cikis = elde("m9_namlu_ucu", null, 0.3f, 1.5f, 1.2f);
         m9_a.atesefect2 = efekt("m9_ates_efekti");
         m9_a.su_tabanca = su;
         m9_a.pompali1 = pompali;
         m9_a.atessonramermi = m9_kovan;
-        m9_a.atessnracikacakyer = nesne("m9_kovan_cikis", null, 0.35f, 1.55f, 0.7f);
+        m9_a.atessnracikacakyer = elde("m9_kovan_cikis", null, 0.35f, 1.55f, 0.7f);
         m9_a.m9_göster = m9_p[0];
         m9_a.tekli_slider = m9_p[1];
 
         m40_a.mermi = mermi;
-        m40_a.mermi_cikis = nesne("m40a5_namlu_ucu", null, 0.3f, 1.5f, 1.5f);
+        m40_a.mermi_cikis = elde("m40a5_namlu_ucu", null, 0.3f, 1.5f, 1.5f);
         m40_a.m40a5_mermi = 20;
         // Not under 2.4 (ateszaman's start value, never counted up): below it, ateset fires a shot by
         // itself the frame after the buy.
@@ -170,12 +170,12 @@ public static partial class oyun_sahnesi {
         m40_a.atesefect2 = efekt("m40a5_ates_efekti");
 
         galil_a.mermi = mermi;
-        galil_a.mermi_cikis = nesne("galil_namlu_ucu", null, 0.3f, 1.5f, 1.4f);
+        galil_a.mermi_cikis = elde("galil_namlu_ucu", null, 0.3f, 1.5f, 1.4f);
         galil_a.galil_jarjor = 30;
         galil_a.ates_ara = 0.11f;
         galil_a.jarjor = galil_p[2];
         galil_a.atessonramermi = kovan;
-        galil_a.atessnracikacakyer = nesne("galil_kovan_cikis", null, 0.35f, 1.55f, 0.8f);
+        galil_a.atessnracikacakyer = elde("galil_kovan_cikis", null, 0.35f, 1.55f, 0.8f);
         galil_a.atesefect2 = efekt("galil_ates_efekti");
         galil_a.galill = galil_p[1];
 
@@ -194,18 +194,18 @@ public static partial class oyun_sahnesi {
         pompali_a.m40a5_6 = m40_p[6];
         pompali_a.m4a5 = m40;
         pompali_a.mermi = mermi;
-        pompali_a.mermi_cikis1 = nesne("pompali1_namlu_ucu1", null, 0.3f, 1.5f, 1.3f);
-        pompali_a.mermi_cikis2 = nesne("pompali1_namlu_ucu2", null, 0.1f, 1.5f, 1.3f);
-        pompali_a.mermi_cikis3 = nesne("pompali1_namlu_ucu3", null, 0.5f, 1.5f, 1.3f);
-        pompali_a.mermi_cikis4 = nesne("pompali1_namlu_ucu4", null, 0.3f, 1.7f, 1.3f);
-        pompali_a.mermi_cikis5 = nesne("pompali1_namlu_ucu5", null, 0.3f, 1.3f, 1.3f);
+        pompali_a.mermi_cikis1 = elde("pompali1_namlu_ucu1", null, 0.3f, 1.5f, 1.3f);
+        pompali_a.mermi_cikis2 = elde("pompali1_namlu_ucu2", null, 0.1f, 1.5f, 1.3f);
+        pompali_a.mermi_cikis3 = elde("pompali1_namlu_ucu3", null, 0.5f, 1.5f, 1.3f);
+        pompali_a.mermi_cikis4 = elde("pompali1_namlu_ucu4", null, 0.3f, 1.7f, 1.3f);
+        pompali_a.mermi_cikis5 = elde("pompali1_namlu_ucu5", null, 0.3f, 1.3f, 1.3f);
         pompali_a.pompali_anim = pompali_p[2];
         pompali_a.pompali_govde_anim = pompali_p[1];
         pompali_a.ates_zaman_ara = 1.75f;
         pompali_a.mermi_damagee = 15;
 
         su_a.mermi = mermi;
-        su_a.mermi_cikis = nesne("su_tabanca_namlu_ucu", null, 0.3f, 1.5f, 1.1f);
+        su_a.mermi_cikis = elde("su_tabanca_namlu_ucu", null, 0.3f, 1.5f, 1.1f);
         su_a.su_tabanca_jarjor = 30;
         su_a.ates_ara = 0.19f;
         su_a.su_tabanca_damagee = 15;
@@ -213,19 +213,19 @@ public static partial class oyun_sahnesi {
         su_a.silah_parca = su_p[1];
 
         ak_a.mermi = mermi;
-        ak_a.mermi_cikis = nesne("ak47_namlu_ucu", null, 0.3f, 1.5f, 1.4f);
+        ak_a.mermi_cikis = elde("ak47_namlu_ucu", null, 0.3f, 1.5f, 1.4f);
         ak_a.ak47_jarjor = 30;
         ak_a.ates_ara = 0.11f;
         ak_a.ak47_damagee = 30;
         ak_a.jarjor = ak_p[2];
         ak_a.atessonramermi = kovan;
-        ak_a.atessnracikacakyer = nesne("ak47_kovan_cikis", null, 0.35f, 1.55f, 0.8f);
+        ak_a.atessnracikacakyer = elde("ak47_kovan_cikis", null, 0.35f, 1.55f, 0.8f);
         ak_a.reloader = ak_p[3];
         ak_a.atesefect2 = efekt("ak47_ates_efekti");
 
         raygun_a.mermi = mermi;
         raygun_a.raygun_mermii = raygun_mermisi;
-        raygun_a.mermi_cikis = nesne("raygun_namlu_ucu", null, 0.3f, 1.5f, 1.2f);
+        raygun_a.mermi_cikis = elde("raygun_namlu_ucu", null, 0.3f, 1.5f, 1.2f);
         raygun_a.raygun_jarjor = 10;
         raygun_a.ates_ara = 0.87f;
         raygun_a.raygun_damagee = 100;
@@ -236,7 +236,7 @@ public static partial class oyun_sahnesi {
         raygun_a.elde_tut_efeck = efekt("raygun_el_efekti").gameObject;
 
         bow_a.mermi = mermi;
-        bow_a.mermi_cikis = nesne("bow_ok_cikis", null, 0.3f, 1.5f, 1.2f);
+        bow_a.mermi_cikis = elde("bow_ok_cikis", null, 0.3f, 1.5f, 1.2f);
         bow_a.bow_jarjor = 1;
         bow_a.ates_ara = 2f;
         bow_a.bow_damagee = 150;
@@ -245,7 +245,7 @@ public static partial class oyun_sahnesi {
         bow_a.reloader = bow_p[2];
 
         // adam, an older take on the pistol, fired with Fire1 from "mermi_cikis1".
-        nesne("adam_mermi_cikis", "mermi_cikis1", 0.3f, 1.5f, 1.2f);
+        elde("adam_mermi_cikis", "mermi_cikis1", 0.3f, 1.5f, 1.2f);
         nesne("adam", null, 0, 0, 0).AddComponent<adam>().mermi = adam_mermisi;
 
         // The fire button's touch control: it sends OnClickDown to its object.
@@ -567,10 +567,18 @@ public static partial class oyun_sahnesi {
         oyun.butonlar["box_take"] = new buton { resim = kutu_al_buton, bas = kutu.random_silah_al };
     }
 
+    /// <summary>An object the player holds: hung under the camera, its place kept.</summary>
+    static GameObject elde(string ad, string etiket, float x, float y, float z)
+    {
+        GameObject g = nesne(ad, etiket, x, y, z);
+        g.transform.parent = bul("MainCamera").transform;
+        return g;
+    }
+
     /// <summary>A mesh of a weapon in the player's hands, shown or hidden.</summary>
     static GameObject silah_parca(string ad, string etiket, bool acik)
     {
-        GameObject g = nesne(ad, etiket, 0.3f, 1.5f, 0.6f);
+        GameObject g = elde(ad, etiket, 0.3f, 1.5f, 0.6f);
         g.AddComponent<MeshRenderer>().enabled = acik;
         return g;
     }
@@ -578,7 +586,7 @@ public static partial class oyun_sahnesi {
     /// <summary>A weapon's muzzle flash.</summary>
     static ParticleSystem efekt(string ad)
     {
-        return nesne(ad, null, 0.3f, 1.5f, 1.2f).AddComponent<ParticleSystem>();
+        return elde(ad, null, 0.3f, 1.5f, 1.2f).AddComponent<ParticleSystem>();
     }
 
     /// <summary>A crosshair part: a UI Image with its animation, found by its tag.</summary>

@@ -225,7 +225,8 @@ public static partial class oyun_sahnesi {
         GameObject g = nesne(ad, etiket, x, 0, z);
         g.AddComponent<NavMeshAgent>();
         g.AddComponent<Animation>();
-        g.AddComponent<CapsuleCollider>();
+        // Centred on the feet, so it spans the ground up to a height of 2.
+        g.AddComponent<CapsuleCollider>().height = 4;
         BoxCollider erisim = tetik(g, 2, 2, 2);
         erisim.enabled = false;
         return g;

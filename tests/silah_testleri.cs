@@ -27,14 +27,24 @@ public class silah_testleri {
     public void m9_mermi_ve_kovan_atar_gorus_seker_zombiyi_vurur()
     {
         oynatici oyun = baslat();
-        // Window 1's zombie, moved into the pistol's line of fire.
-        GameObject zombi = oyun_sahnesi.bul("zombi1");
-        zombi.transform.position = new Vector3(0.3f, 0, 3);
+        // The player walks to (20, 0, 5), inside window 1, and fires at its zombie as it comes in.
+        oyun.komut("axis Horizontal 1");
+        oyun.komut("wait 4");
+        oyun.komut("axis Horizontal 0");
+        oyun.komut("axis Vertical 1");
+        oyun.komut("wait 1");
+        oyun.komut("axis Vertical 0");
+        oyun.komut("wait 13");
+        zombican zombi = oyun_sahnesi.bul("zombi1").GetComponent<zombican>();
+        int can = zombi.zombican1;
         Debug.kayit.Clear();
         oyun.komut("hold fire");
         Assert.Contains("asdddd", Debug.kayit);
         Assert.True(FirstPersonController.lazim3 > 0);
-        oyun.komut("wait 0.1");
+        oyun.komut("wait 0.05");
+        Vector3 mermi = oyun_sahnesi.bul("mermi(Clone)").transform.position;
+        Assert.True(System.Math.Abs(mermi.x - 20.3f) < 0.01f && mermi.z > 6 && mermi.z < 8);
+        oyun.komut("wait 0.05");
         Assert.Contains("Text mermiui: 11/36", oyun.komut("show"));
         Assert.Equal(1, sayi("mermi(Clone)"));
         Assert.Equal(1, sayi("m9_kovan(Clone)"));
@@ -42,14 +52,27 @@ public class silah_testleri {
         Assert.Equal("ui_top", oyun_sahnesi.bul("croshair_ust").GetComponent<Animation>().oynayan);
         oyun.komut("wait 0.5");
         Assert.Contains("Text mermiui: 11/36", oyun.komut("show"));
-        Assert.Equal(75, zombi.GetComponent<zombican>().zombican1);
+        Assert.Equal(can - 25, zombi.zombican1);
         Vector3 kovan = oyun_sahnesi.bul("m9_kovan(Clone)").transform.position;
-        Assert.True(kovan.x > 0.35f && kovan.y < 1.55f);
+        Assert.True(kovan.x > 20.35f && kovan.y < 1.55f);
         oyun.komut("wait 0.4");
         oyun.komut("release fire");
         Assert.Contains("Text mermiui: 10/36", oyun.komut("show"));
         oyun.komut("wait 2.6");
         Assert.Equal(0, sayi("m9_kovan(Clone)") + sayi("mermi(Clone)"));
+
+        // Turned 90 degrees to the right, the shot leaves in front of the player and flies along +x.
+        oyun.komut("axis Mouse X 5");
+        oyun.komut("wait 1.6667");
+        oyun.komut("axis Mouse X 0");
+        oyun.komut("hold fire");
+        oyun.komut("wait 0.05");
+        GameObject yana = oyun_sahnesi.bul("mermi(Clone)");
+        Vector3 cikis = yana.transform.position;
+        Assert.True(cikis.x > 21 && cikis.x < 23 && System.Math.Abs(cikis.z - 4.7f) < 0.01f);
+        oyun.komut("wait 0.3");
+        oyun.komut("release fire");
+        Assert.True(yana.transform.position.x > cikis.x + 5 && System.Math.Abs(yana.transform.position.z - 4.7f) < 0.01f);
 
         oyun.komut("axis Fire1 1");
         oyun.komut("wait 0.1");

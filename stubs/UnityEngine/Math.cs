@@ -57,6 +57,9 @@ namespace UnityEngine
             return new Quaternion(ax * s, ay * s, az * s, (float)Math.Cos(r));
         }
 
+        /// <summary>The inverse of a unit rotation.</summary>
+        internal Quaternion ters() { return new Quaternion(-x, -y, -z, w); }
+
         public static Quaternion operator *(Quaternion a, Quaternion b)
         {
             return new Quaternion(

@@ -132,8 +132,35 @@ namespace UnityEngine
 
     public class Transform : Component
     {
-        public Vector3 position;
-        public Quaternion rotation = Quaternion.identity;
+        Vector3 yerel_konum;
+        Quaternion yerel_donus = Quaternion.identity;
+        Transform ust;
+
+        /// <summary>Setting it keeps the world pose; position and rotation then follow the parent's.</summary>
+        public Transform parent
+        {
+            get { return ust; }
+            set
+            {
+                Vector3 p = position;
+                Quaternion r = rotation;
+                ust = value;
+                position = p;
+                rotation = r;
+            }
+        }
+
+        public Vector3 position
+        {
+            get { return ust == null ? yerel_konum : ust.position + ust.rotation * yerel_konum; }
+            set { yerel_konum = ust == null ? value : ust.rotation.ters() * (value - ust.position); }
+        }
+
+        public Quaternion rotation
+        {
+            get { return ust == null ? yerel_donus : ust.rotation * yerel_donus; }
+            set { yerel_donus = ust == null ? value : ust.rotation.ters() * value; }
+        }
 
         public Vector3 eulerAngles
         {
