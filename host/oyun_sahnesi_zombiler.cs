@@ -6,7 +6,7 @@ public static partial class oyun_sahnesi {
     /// <summary>
     /// The zombies' part of the level: the five windows (panes, edge and inside triggers, repair zones
     /// with their prompts and buttons), one zombie of each kind outside its window, the spawners that
-    /// clone them, the glass sounds, the crate templates the zombies drop and their drop points.
+    /// clone copies of them, the glass sounds, the crate templates the zombies drop and their drop points.
     /// Window n stands at x = 20n on the line z = 10; its zombie starts and spawns at z = 30, walks to
     /// the window, breaks in and comes on through z = 8 into the repair zone at z = 7.
     /// </summary>
@@ -183,27 +183,36 @@ public static partial class oyun_sahnesi {
         // Inside the building, where the wall weapons' damage applies to the zombies.
         tetik(nesne("iceride_damage_revize", null, 60, 0, 0), 100, 4, 18).gameObject.AddComponent<iceride_damage_revize>();
 
-        // The spawners, each cloning its kind at two points outside its window. Those behind the doors
-        // (4 and 5 behind door 1, 6 behind door 2) start off; the doors turn them on.
+        // The spawners, each cloning a template of its kind, kept out of play, at two points outside its
+        // window. Those behind the doors (4 and 5 behind door 1, 6 behind door 2) start off; the doors
+        // turn them on.
         GameObject kontrol = nesne("zombi_spawn_kontrol", null, 60, 0, 40);
         zombi_spawn s1 = kontrol.AddComponent<zombi_spawn>();
-        s1.enemy = zombi1; s1.spawnPoints = spawn_noktalari(1, 20);
+        s1.enemy = sablon(zombi1); s1.spawnPoints = spawn_noktalari(1, 20);
         zombi_spawn2 s2 = kontrol.AddComponent<zombi_spawn2>();
-        s2.enemy = zombi_2; s2.spawnPoints = spawn_noktalari(2, 40);
+        s2.enemy = sablon(zombi_2); s2.spawnPoints = spawn_noktalari(2, 40);
         zombi_spawn3 s3 = kontrol.AddComponent<zombi_spawn3>();
-        s3.enemy = zombi_3; s3.spawnPoints = spawn_noktalari(3, 60);
+        s3.enemy = sablon(zombi_3); s3.spawnPoints = spawn_noktalari(3, 60);
         zombi_spawn4 s4 = kontrol.AddComponent<zombi_spawn4>();
-        s4.enemy = zombi_4; s4.spawnPoints = spawn_noktalari(4, 80); s4.enabled = false;
+        s4.enemy = sablon(zombi_4); s4.spawnPoints = spawn_noktalari(4, 80); s4.enabled = false;
         zombi_spawn5 s5 = kontrol.AddComponent<zombi_spawn5>();
-        s5.enemy = zombi_5; s5.spawnPoints = spawn_noktalari(5, 100); s5.enabled = false;
+        s5.enemy = sablon(zombi_5); s5.spawnPoints = spawn_noktalari(5, 100); s5.enabled = false;
         zombi_spawn6 s6 = kontrol.AddComponent<zombi_spawn6>();
-        s6.enemy = zombi_6; s6.spawnPoints = spawn_noktalari(6, 120); s6.enabled = false;
+        s6.enemy = sablon(zombi_6); s6.spawnPoints = spawn_noktalari(6, 120); s6.enabled = false;
 
         // lwl_kontrol2 comes after the scene's zombies, so its Start sets the round count to 0 after
-        // they (the spawners' templates) have counted themselves, and before the doors, whose Update
+        // they have counted themselves, and before the doors, whose Update
         // turns their spawners off again after it has turned them all on.
         GameObject tur = bul("lwl_kontrol2");
         if (tur) { Motor.nesneler.Remove(tur); Motor.nesneler.Add(tur); }
+    }
+
+    /// <summary>A spawner's template: a copy of the scene's zombie of its kind, kept out of play.</summary>
+    static GameObject sablon(GameObject zombi)
+    {
+        GameObject g = Motor.kalip((GameObject)Object.Instantiate(zombi, zombi.transform.position, zombi.transform.rotation));
+        g.name = zombi.name;
+        return g;
     }
 
     /// <summary>A window pane at z = 10: held in place until a zombie frees it to fall.</summary>

@@ -176,6 +176,28 @@ public class zombi_testleri {
     }
 
     [Fact]
+    public void kural_sahne_zombisi_olup_kalkinca_spawner_canli_zombi_dogurur()
+    {
+        oynatici oyun = oyun_ac(1);
+        oyun.komut("wait 1");
+        oyun_sahnesi.bul("zombi1").GetComponent<zombican>().zombican1 = 0;
+        string cikti = oyun.komut("wait 10");
+        Assert.Null(oyun_sahnesi.bul("zombi1"));
+        Assert.Equal(1, lwl_kontrol2.zombi_sayi);
+        int puan = scoreui.gelen_puan;
+        // zombi_spawn's next time is at 16 s.
+        cikti += oyun.komut("wait 5.2");
+        GameObject yeni = oyun_sahnesi.bul("zombi1(Clone)");
+        float z = yeni.transform.position.z;
+        cikti += oyun.komut("wait 1");
+        Assert.True(yeni.transform.position.z < z - 0.5f);
+        Assert.Equal(100, yeni.GetComponent<zombican>().zombican1);
+        Assert.Equal(1, lwl_kontrol2.zombi_sayi);
+        Assert.Equal(puan, scoreui.gelen_puan);
+        Assert.DoesNotContain("Instantiate", cikti);
+    }
+
+    [Fact]
     public void kural_ara_sirasinda_spawnerlar_kapali()
     {
         oynatici oyun = oyun_ac(1);
