@@ -29,6 +29,7 @@ public class oynatici {
     public readonly Dictionary<string, buton> butonlar = new Dictionary<string, buton>();
     readonly StringBuilder rapor = new StringBuilder();
     int gosterilen_hata;
+    readonly HashSet<string> yazilan_hatalar = new HashSet<string>();
 
     /// <summary>The scenes the host can build, by index or name as Application.LoadLevel asks.</summary>
     public static readonly Dictionary<string, Action<oynatici>> sahneler = new Dictionary<string, Action<oynatici>> {
@@ -79,8 +80,10 @@ public class oynatici {
         Motor.kare(kare_suresi);
         while (gosterilen_hata < Debug.hatalar.Count)
         {
+            // Each exception once for the method that throws it, not again on every frame.
             Exception e = Debug.hatalar[gosterilen_hata++];
-            rapor.AppendLine("exception: " + e.GetType().Name + ": " + e.Message + " at " + e.TargetSite?.DeclaringType?.Name + "." + e.TargetSite?.Name);
+            string satir = "exception: " + e.GetType().Name + ": " + e.Message + " at " + e.TargetSite?.DeclaringType?.Name + "." + e.TargetSite?.Name;
+            if (yazilan_hatalar.Add(satir)) rapor.AppendLine(satir);
         }
         if (Application.cikildi)
         {
@@ -153,7 +156,9 @@ public class oynatici {
         return rapor_al();
     }
 
-    /// <summary>The screen: the GUI drawn last frame, then the enabled UI Texts and Images.</summary>
+    /// <summary>The screen: the GUI drawn last frame, the enabled UI Texts and Images, then what the camera
+    /// would draw: each object with an enabled renderer, where it is and the clip it plays, and the
+    /// terrains that are on.</summary>
     public string ekran()
     {
         StringBuilder s = new StringBuilder();
@@ -168,6 +173,18 @@ public class oynatici {
             if (t != null && t.enabled) s.AppendLine("Text " + g.name + ": " + t.text);
             Image i = g.GetComponent<Image>();
             if (i != null && i.enabled) s.AppendLine(string.Format(CultureInfo.InvariantCulture, "Image {0}: {1:0.##}", g.name, i.fillAmount));
+        }
+        foreach (GameObject g in Motor.nesneler)
+        {
+            Renderer r = g ? g.GetComponent<Renderer>() : null;
+            if (r == null || !r.enabled) continue;
+            Animation a = g.GetComponent<Animation>();
+            s.AppendLine("Mesh " + g.name + ": " + g.transform.position + (a != null && a.oynayan != null ? " " + a.oynayan : ""));
+        }
+        foreach (GameObject g in Motor.nesneler)
+        {
+            Terrain t = g ? g.GetComponent<Terrain>() : null;
+            if (t != null && t.enabled) s.AppendLine("Terrain " + g.name);
         }
         return s.ToString();
     }

@@ -18,6 +18,7 @@ public static partial class oyun_sahnesi {
         mermi_h.ok_hiz_ayar = 0.4f;
         mermi_h.raygun_mermi_hiz = 0.3f;
         mermi.AddComponent<SphereCollider>().isTrigger = true;
+        mermi.AddComponent<MeshRenderer>();
 
         GameObject raygun_mermisi = kalip("raygun_mermi_yeni", "m9_mermi");
         raygun_mermi_yeni raygun_m = raygun_mermisi.AddComponent<raygun_mermi_yeni>();
@@ -25,10 +26,12 @@ public static partial class oyun_sahnesi {
         raygun_m.mermi_hiz_baslangic = 0.3f;
         raygun_m.raygun_mermi_hiz = 0.3f;
         raygun_mermisi.AddComponent<SphereCollider>().isTrigger = true;
+        raygun_mermisi.AddComponent<MeshRenderer>();
 
         GameObject adam_mermisi = kalip("raygun_mermi", "m9_mermi");
         adam_mermisi.AddComponent<raygun_mermi>();
         adam_mermisi.AddComponent<SphereCollider>().isTrigger = true;
+        adam_mermisi.AddComponent<MeshRenderer>();
 
         GameObject ok = kalip("ok", "m9_mermi");
         ok.AddComponent<arrow_mermi>().mermi_hiz_baslangic = 0.4f;
@@ -497,6 +500,7 @@ public static partial class oyun_sahnesi {
         GameObject kapi1_yer = nesne("kapi_1_ac", null, -80, 0, 0);
         tetik(kapi1_yer, 4, 4, 4);
         kapi1_yer.AddComponent<Animation>();
+        kapi1_yer.AddComponent<MeshRenderer>();
         kapi1_yer.AddComponent<AudioSource>();
         kapi_1_ac kapi1 = kapi1_yer.AddComponent<kapi_1_ac>();
         kapi1.kapi_puan = 750;

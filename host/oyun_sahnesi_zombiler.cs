@@ -224,6 +224,7 @@ public static partial class oyun_sahnesi {
         r.constraints = RigidbodyConstraints.FreezeAll;
         g.AddComponent<BoxCollider>().size = new Vector3(1, 2, 0.2f);
         g.AddComponent<Animation>();
+        g.AddComponent<MeshRenderer>();
         return g.transform;
     }
 
@@ -234,6 +235,7 @@ public static partial class oyun_sahnesi {
         GameObject g = nesne(ad, etiket, x, 0, z);
         g.AddComponent<NavMeshAgent>();
         g.AddComponent<Animation>();
+        g.AddComponent<MeshRenderer>();
         // Centred on the feet, so it spans the ground up to a height of 2.
         g.AddComponent<CapsuleCollider>().height = 4;
         BoxCollider erisim = tetik(g, 2, 2, 2);

@@ -29,7 +29,7 @@ public class kapi_testleri {
         oyun.komut("press door1");
         string ekran = oyun.komut("show");
         Assert.Contains("Text scoreui: 2250", ekran);
-        Assert.DoesNotContain("kapi_1", ekran);
+        Assert.DoesNotMatch("(Text|Image) kapi_1", ekran);
         GameObject kapi1 = oyun_sahnesi.bul("kapi_1_ac");
         Assert.Equal("kapi1_anim", kapi1.GetComponent<Animation>().oynayan);
         Assert.Equal(1, kapi1.GetComponent<AudioSource>().oynatma_sayisi);
@@ -45,7 +45,7 @@ public class kapi_testleri {
         oyun.komut("wait 1");
         ekran = oyun.komut("show");
         Assert.Contains("Text scoreui: 1250", ekran);
-        Assert.DoesNotContain("kapi_2", ekran);
+        Assert.DoesNotMatch("(Text|Image) kapi_2", ekran);
         Assert.Equal(1, oyun_sahnesi.bul("kapi_2_ac").GetComponent<AudioSource>().oynatma_sayisi);
         Assert.False(oyun_sahnesi.bul("kapi_2_sol").GetComponent<BoxCollider>().enabled);
         Assert.True(kontrol.GetComponent<zombi_spawn6>().enabled && arazi("terrain5"));
@@ -57,14 +57,14 @@ public class kapi_testleri {
         oyun.komut("axis Horizontal 1");
         oyun.komut("wait 1");
         oyun.komut("axis Horizontal 0");
-        Assert.DoesNotContain("kapi_3", oyun.komut("show"));
+        Assert.DoesNotMatch("(Text|Image) kapi_3", oyun.komut("show"));
         oyun.komut("axis Horizontal -1");
         oyun.komut("wait 1");
         oyun.komut("axis Horizontal 0");
         oyun.komut("press door3");
         ekran = oyun.komut("show");
         Assert.Contains("Text scoreui: 0", ekran);
-        Assert.DoesNotContain("kapi_3", ekran);
+        Assert.DoesNotMatch("(Text|Image) kapi_3", ekran);
         Assert.Equal("kapi3_Acil_aq", oyun_sahnesi.bul("kapi_3_kapi").GetComponent<Animation>().oynayan);
         Assert.Equal(1, oyun_sahnesi.bul("kapi3_ac").GetComponent<AudioSource>().oynatma_sayisi);
     }
@@ -98,6 +98,6 @@ public class kapi_testleri {
 
         // Back at a bought door, its prompt stays hidden.
         oyun.oyuncu.transform.position = new Vector3(-80, 0, 0);
-        Assert.DoesNotContain("kapi_1", oyun.komut("wait 0.2") + oyun.komut("show"));
+        Assert.DoesNotMatch("(Text|Image) kapi_1", oyun.komut("wait 0.2") + oyun.komut("show"));
     }
 }

@@ -27,14 +27,14 @@ public class silah_testleri {
     public void m9_mermi_ve_kovan_atar_gorus_seker_zombiyi_vurur()
     {
         oynatici oyun = baslat();
-        // The player walks to (20, 0, 5), inside window 1, and fires at its zombie as it comes in.
+        // The player walks to (20, 0, 5), inside window 1, and fires at its zombie as it smashes the panes.
         oyun.komut("axis Horizontal 1");
         oyun.komut("wait 4");
         oyun.komut("axis Horizontal 0");
         oyun.komut("axis Vertical 1");
         oyun.komut("wait 1");
         oyun.komut("axis Vertical 0");
-        oyun.komut("wait 13");
+        oyun.komut("wait 8");
         zombican zombi = oyun_sahnesi.bul("zombi1").GetComponent<zombican>();
         int can = zombi.zombican1;
         Debug.kayit.Clear();
