@@ -103,7 +103,7 @@ public static partial class oyun_sahnesi {
         nesne("zombi4_cam_ses", null, 80, 1, 10).AddComponent<AudioSource>().gameObject.AddComponent<zombi4_cam_ses>();
         nesne("zombi5_cam_ses", null, 100, 1, 10).AddComponent<AudioSource>().gameObject.AddComponent<zombi5_cam_ses>();
 
-        // Window 1's zombie: the first "zombi", read as a zombican (zombi_hs_test, the bullets) and as a
+        // Window 1's zombie: the first "zombi", read as a zombican (the bullets; its head, by its parent) and as a
         // zombi (player_can): zombi sits on it switched off, its Awake still reading the player's health.
         GameObject zombi1 = zombi_bedeni("zombi1", "zombi", 20, 30);
         zombi1.AddComponent<AudioSource>();
@@ -116,8 +116,9 @@ public static partial class oyun_sahnesi {
         zombi1.AddComponent<zombi>().enabled = false;
         zombi1.AddComponent<zombi_player_takip>();
         zombi1.AddComponent<zombi1_takip>();
-        // Its head, for head shots.
+        // Its head, for head shots, on it (spawned copies carry their own).
         GameObject kafa = nesne("test_hs", "test_hs", 20, 1.7f, 30);
+        kafa.transform.parent = zombi1.transform;
         kafa.AddComponent<SphereCollider>().isTrigger = true;
         kafa.AddComponent<zombi_hs_test>();
 

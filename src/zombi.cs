@@ -174,9 +174,9 @@ public class zombi : MonoBehaviour
 		{
 
 
-			// Zeroed every frame this branch runs, so the 22.5–32 s window below cannot be entered
-			// while here.
-			camagelmezaman = 0f;
+			// Zeroed once, on the first frame of this branch (engelyokgec still 0), so the timer
+			// counts again from here and camdancikma's speed pulse can run.
+			if (engelyokgec == 0f) camagelmezaman = 0f;
 
 
 
@@ -261,7 +261,8 @@ public class zombi : MonoBehaviour
 
             }
 
-            if(direkgeccam > 45f)
+            // Not during the second climb, so its walk clip does not cut the climb clip.
+            if(direkgeccam > 45f && !(engelyokgec > 0.6f && engelyokgec < 7f))
             {
                 camdancikma();
 

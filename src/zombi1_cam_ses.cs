@@ -6,6 +6,9 @@ using UnityEngine;
 /// </summary>
 public class zombi1_cam_ses : MonoBehaviour
 {
+    // The window (1 to 3) the sound was last played in, so each window plays it once.
+    int calinan_aralik;
+
     public zombi1_cam_ses ()
     {
 
@@ -21,20 +24,22 @@ public class zombi1_cam_ses : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
     {
-        if (zombi4.camkirma_zaman_go >3.2f && zombi4.camkirma_zaman_go < 4.0f)
+        if (zombi4.camkirma_zaman_go >3.2f && zombi4.camkirma_zaman_go < 4.0f && calinan_aralik != 1)
         {
-            // Play() restarts the clip on every frame inside a window, so the sound retriggers
-            // repeatedly until the timer leaves it.
+            calinan_aralik = 1;
+            // Play() runs once on entering a window, so the clip plays through.
             GetComponent<AudioSource>().Play();
         }
 
-        if (zombi4.camkirma_zaman_go > 4.1f && zombi4.camkirma_zaman_go < 5.0f)
+        if (zombi4.camkirma_zaman_go > 4.1f && zombi4.camkirma_zaman_go < 5.0f && calinan_aralik != 2)
         {
+            calinan_aralik = 2;
             GetComponent<AudioSource>().Play();
         }
 
-        if (zombi4.camkirma_zaman_go > 6.4f && zombi4.camkirma_zaman_go < 7.0f)
+        if (zombi4.camkirma_zaman_go > 6.4f && zombi4.camkirma_zaman_go < 7.0f && calinan_aralik != 3)
         {
+            calinan_aralik = 3;
             GetComponent<AudioSource>().Play();
         }
     }//update

@@ -288,10 +288,10 @@ public class zombi3 : MonoBehaviour
 
 		}
 
-		// Pursuit speed is never set back to zero here, so once raised the agent keeps moving.
+		// Pursuit speed is set back to zero in the second half of the 2 s cycle.
 		if (walk1_zaman % 2 > 1 && walk1_zaman < 1.99f)
 		{
-
+			GetComponent<NavMeshAgent>().speed = 0.0f;
 		}
 
 		if (walk1_zaman > 2.0f)

@@ -200,13 +200,17 @@ public class zombi4 : MonoBehaviour {
             this.GetComponent<Animation>().Stop("direk_gec");
             this.GetComponent<Animation>().Play("walk");
             nav.SetDestination(player.position);
-            // Speed is set only in the first half of the 2-second cycle; this class never sets it
-            // back to 0.
+            // Speed is set only in the first half of the 2-second cycle; the second half sets it
+            // back to 0 below.
             if (walk1_zaman % 2 > 0 && walk1_zaman % 2 < 0.99)
             {
                 this.GetComponent<NavMeshAgent>().speed = zombi_player_takip_hiz;
             }
 
+        }
+        if (walk1_zaman %2>1 && walk1_zaman <1.99)
+        {
+            this.GetComponent<NavMeshAgent>().speed = 0;
         }
         // Resets the shared cycle clock, so walk1_zaman stays near 0 to 2 and the %2 tests read
         // the same as plain comparisons.

@@ -212,8 +212,8 @@ public class zombi5 : MonoBehaviour {
         }
     }
     /// <summary>
-    /// Once walk1 is set the flag never clears, so the timer keeps running; 5 degrees are added
-    /// each frame between 0.3 and 0.8 s, so the total turn depends on frame rate.
+    /// Once walk1 is set the flag never clears, so the timer keeps running; it turns 300 degrees a
+    /// second (5 a frame at 60 fps) between 0.3 and 0.8 s.
     /// </summary>
     void zombi_cevir()
     {if (walk1)
@@ -226,7 +226,7 @@ public class zombi5 : MonoBehaviour {
         }
         if (zombi_cevirr >0.3f && zombi_cevirr<0.8f)
         {
-            GetComponent<Transform>().Rotate(0, 5, 0);
+            GetComponent<Transform>().Rotate(0, 300 * Time.deltaTime, 0);
         }
 
     }

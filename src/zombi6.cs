@@ -217,11 +217,11 @@ public class zombi6 : MonoBehaviour {
         {
             zombi_cevirr += Time.deltaTime;
         }
-        // Adds 5 degrees per frame during 0.3 to 0.8 s after reaching the glass, so the total
-        // angle depends on frame rate.
+        // Turns 300 degrees a second (5 a frame at 60 fps) during 0.3 to 0.8 s after reaching
+        // the glass.
         if (zombi_cevirr >0.3f && zombi_cevirr<0.8f)
         {
-            GetComponent<Transform>().Rotate(0, 5, 0);
+            GetComponent<Transform>().Rotate(0, 300 * Time.deltaTime, 0);
         }
 
     }

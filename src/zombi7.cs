@@ -310,8 +310,8 @@ public class zombi7 : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Starts a timer once the window is reached and rotates 3 degrees per frame between 0.3 and
-	/// 0.8 s, so the total turn depends on frame rate.
+	/// Starts a timer once the window is reached and rotates 180 degrees a second (3 a frame at
+	/// 60 fps) between 0.3 and 0.8 s.
 	/// </summary>
 	void zombi_cevir() {
 	
@@ -326,7 +326,7 @@ public class zombi7 : MonoBehaviour {
 		}
 
 		if(zombi_cevirr > 0.3 && zombi_cevirr < 0.8){
-			GetComponent<Transform>().Rotate(0f, 3.0f , 0f);
+			GetComponent<Transform>().Rotate(0f, 180f * Time.deltaTime , 0f);
 		}
 		
 	}

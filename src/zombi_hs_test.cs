@@ -14,7 +14,7 @@ public class zombi_hs_test : MonoBehaviour {
 	public int soncanhs;
 
 	void Start () {
-		this.zombi = GameObject.FindGameObjectWithTag ("zombi");
+		this.zombi = transform.parent.gameObject;
 		this.zombicann = this.zombi.GetComponent<zombican> ().zombican1;
 
 		soncanhs=zombicann;

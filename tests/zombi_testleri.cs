@@ -77,7 +77,6 @@ public class zombi_testleri {
         Assert.True(sol.useGravity && !orta.useGravity);
         oyun.komut("wait 2.1");
         Assert.True(orta.useGravity);
-        Assert.True(oyun_sahnesi.bul("zombi2_cam_ses").GetComponent<AudioSource>().oynatma_sayisi > 0);
 
         // Every kind is in by now and walks to the player on its agent.
         oyun.komut("wait 4");
@@ -88,6 +87,9 @@ public class zombi_testleri {
             Assert.Equal(Vector3.zero, k.GetComponent<NavMeshAgent>().destination);
         }
         Assert.True(z.GetComponent<zombi2>().zombi_iceride);
+        // Each window's glass sound played once for each of its three panes.
+        foreach (string ses in new[] { "zombi1_cam_ses", "zombi2_cam_ses", "zombi3_cam_ses", "zombi4_cam_ses", "zombi5_cam_ses" })
+            Assert.Equal(3, oyun_sahnesi.bul(ses).GetComponent<AudioSource>().oynatma_sayisi);
 
         // The player walks along the wall to meet it.
         oyun.komut("axis Horizontal 1");
@@ -96,6 +98,25 @@ public class zombi_testleri {
         for (int i = 0; i < 100 && z.GetComponent<Animation>().oynayan != "player_vurma"; i++) oyun.komut("wait 0.1");
         Assert.Equal("player_vurma", z.GetComponent<Animation>().oynayan);
         Assert.Equal(oyun.oyuncu.transform.position, z.GetComponent<NavMeshAgent>().destination);
+    }
+
+    [Fact]
+    public void is9_zombi_ikinci_geciste_tirmanir_sonra_kovalamayi_surdurur()
+    {
+        // The player runs off along -z, so zombi_eski (zombi) is never in reach and its second crossing
+        // starts at 50 s.
+        oynatici oyun = oyun_ac(1);
+        GameObject z = oyun_sahnesi.bul("zombi_eski");
+        oyun.komut("axis Vertical -1");
+        oyun.komut("wait 46");
+        oyun.komut("axis Vertical 0");
+        oyun.komut("wait 7");
+        Assert.Equal("direk_gec", z.GetComponent<Animation>().oynayan);
+        oyun.komut("wait 7");
+        Assert.Equal("walk", z.GetComponent<Animation>().oynayan);
+        float once = z.transform.position.z;
+        oyun.komut("wait 2");
+        Assert.True(z.transform.position.z < once - 0.5f);
     }
 
     [Fact]
@@ -195,6 +216,20 @@ public class zombi_testleri {
         Assert.Equal(1, lwl_kontrol2.zombi_sayi);
         Assert.Equal(puan, scoreui.gelen_puan);
         Assert.DoesNotContain("Instantiate", cikti);
+    }
+
+    [Fact]
+    public void kural_dogan_zombinin_kafasi_kendi_canini_izler()
+    {
+        oynatici oyun = oyun_ac(1);
+        // zombi_spawn's first zombie comes at 16 s, with its own head.
+        oyun.komut("wait 16.2");
+        GameObject yeni = oyun_sahnesi.bul("zombi1(Clone)");
+        GameObject kafa = Motor.nesneler.Find(g => g.tag == "test_hs" && g.transform.parent == yeni.transform);
+        yeni.GetComponent<zombican>().zombican1 = 60;
+        oyun.komut("wait 0.1");
+        Assert.Equal(60, kafa.GetComponent<zombi_hs_test>().soncanhs);
+        Assert.Equal(yeni.transform.position + new Vector3(0, 1.7f, 0), kafa.transform.position);
     }
 
     [Fact]

@@ -23,6 +23,7 @@ namespace UnityEngine
         public static GameObject kalip(GameObject g)
         {
             nesneler.Remove(g);
+            foreach (Transform t in g.transform.cocuklar) kalip(t.gameObject);
             return g;
         }
 
@@ -55,6 +56,7 @@ namespace UnityEngine
                     m.uyandi = true;
                     m.mesaj("Awake");
                 }
+            foreach (Transform t in g.transform.cocuklar.ToArray()) uyandir(t.gameObject);
         }
 
         /// <summary>One frame of dt seconds: Start for the scripts not yet started, the fixed steps with
@@ -192,7 +194,8 @@ namespace UnityEngine
         }
 
         /// <summary>Instantiate's clone: public and [SerializeField] fields of the scripts copied (the
-        /// engine's own components whole), references into the original pointed at the clone.</summary>
+        /// engine's own components whole), references into the original pointed at the clone; its
+        /// children cloned along, at their place under it.</summary>
         internal static GameObject kopyala(GameObject kaynak)
         {
             GameObject kopya = new GameObject(kaynak.name + "(Clone)");
@@ -209,6 +212,14 @@ namespace UnityEngine
                 ciftler.Add((c, yeni));
             }
             foreach (var (eski, yeni) in ciftler) alanlari_kopyala(eski, yeni, harita);
+            foreach (Transform t in kaynak.transform.cocuklar)
+            {
+                Transform c = kopyala(t.gameObject).transform;
+                c.gameObject.name = t.gameObject.name;
+                c.position = kaynak.transform.rotation.ters() * (t.position - kaynak.transform.position);
+                c.rotation = kaynak.transform.rotation.ters() * t.rotation;
+                c.parent = kopya.transform;
+            }
             return kopya;
         }
 

@@ -135,6 +135,8 @@ namespace UnityEngine
         Vector3 yerel_konum;
         Quaternion yerel_donus = Quaternion.identity;
         Transform ust;
+        /// <summary>The children, which Instantiate clones along.</summary>
+        internal readonly List<Transform> cocuklar = new List<Transform>();
 
         /// <summary>Setting it keeps the world pose; position and rotation then follow the parent's.</summary>
         public Transform parent
@@ -144,7 +146,9 @@ namespace UnityEngine
             {
                 Vector3 p = position;
                 Quaternion r = rotation;
+                if (ust != null) ust.cocuklar.Remove(this);
                 ust = value;
+                if (ust != null) ust.cocuklar.Add(this);
                 position = p;
                 rotation = r;
             }
