@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Plays the glass sound while zombi4's shared smash timer sits inside three windows near each pane
-/// drop.
+/// Plays the glass sound once as zombi4's shared smash timer enters each of three windows near each
+/// pane drop.
 /// </summary>
 public class zombi1_cam_ses : MonoBehaviour
 {

@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Plays the glass sound while zombi2's shared smash timer is within three short windows near each
-/// pane drop.
+/// Plays the glass sound once as zombi2's shared smash timer enters each of three short windows near
+/// each pane drop.
 /// </summary>
 public class zombi2_cam_ses : MonoBehaviour
 {

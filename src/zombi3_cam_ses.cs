@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Plays the glass sound while zombi3's shared smash timer passes three windows near each pane
-/// drop.
+/// Plays the glass sound once as zombi3's shared smash timer passes each of three windows near each
+/// pane drop.
 /// </summary>
 public class zombi3_cam_ses : MonoBehaviour
 {

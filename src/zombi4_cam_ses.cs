@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Plays the glass sound while zombi5's break timer is in one of three windows.
+/// Plays the glass sound once as zombi5's break timer enters each of three windows.
 /// </summary>
 public class zombi4_cam_ses : MonoBehaviour {
 

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Plays the glass sound in three windows of zombi6's break timer.
+/// Plays the glass sound once in each of three windows of zombi6's break timer.
 /// </summary>
 public class zombi5_cam_ses : MonoBehaviour {
 
