@@ -170,14 +170,14 @@ public class camtamir1 : MonoBehaviour {
                 ui_goster = true;
                 sagtaraf();
             }
-            else if (orta_ana_nesne.GetComponent<Rigidbody>().useGravity == false && sag_ana_nesne.GetComponent<Rigidbody>().useGravity == true && sol_ana_nesne.GetComponent<Rigidbody>().useGravity == true && ui_zaman == 0) {
+            else if (orta_ana_nesne.GetComponent<Rigidbody>().useGravity == false && sag_ana_nesne.GetComponent<Rigidbody>().useGravity == true && ui_zaman == 0) {
                 scoreui.gelen_puan += 5;
                 puan_yazma_ui.GetComponent<Text>().enabled = true;
                 puan_yazma_ui.GetComponent<Animation>().Play("puan_+1");
                 ui_goster = true;
                 sagtaraf();
             }
-            else if (orta_ana_nesne.GetComponent<Rigidbody>().useGravity == false && sag_ana_nesne.GetComponent<Rigidbody>().useGravity == false && sol_ana_nesne.GetComponent<Rigidbody>().useGravity == true && ui_zaman == 0) {
+            else if (sag_ana_nesne.GetComponent<Rigidbody>().useGravity == false && sol_ana_nesne.GetComponent<Rigidbody>().useGravity == true && ui_zaman == 0) {
                 scoreui.gelen_puan += 5;
                 puan_yazma_ui.GetComponent<Text>().enabled = true;
                 puan_yazma_ui.GetComponent<Animation>().Play("puan_+1");

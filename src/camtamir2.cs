@@ -245,7 +245,7 @@ public class camtamir2 : MonoBehaviour
                 sagtaraf();
 
             }
-            else if (orta_ana_nesne.GetComponent<Rigidbody>().useGravity == false && sag_ana_nesne.GetComponent<Rigidbody>().useGravity == true && sol_ana_nesne.GetComponent<Rigidbody>().useGravity == true && ui_zaman == 0)
+            else if (orta_ana_nesne.GetComponent<Rigidbody>().useGravity == false && sag_ana_nesne.GetComponent<Rigidbody>().useGravity == true && ui_zaman == 0)
             {
                 scoreui.gelen_puan += 5;
                 puan_yazma_ui.GetComponent<Text>().enabled = true;
@@ -254,7 +254,7 @@ public class camtamir2 : MonoBehaviour
                 sagtaraf();
             }
 
-            else if (orta_ana_nesne.GetComponent<Rigidbody>().useGravity == false && sag_ana_nesne.GetComponent<Rigidbody>().useGravity == false && sol_ana_nesne.GetComponent<Rigidbody>().useGravity == true && ui_zaman == 0)
+            else if (sag_ana_nesne.GetComponent<Rigidbody>().useGravity == false && sol_ana_nesne.GetComponent<Rigidbody>().useGravity == true && ui_zaman == 0)
             {
                 scoreui.gelen_puan += 5;
                 puan_yazma_ui.GetComponent<Text>().enabled = true;
@@ -339,10 +339,11 @@ public class camtamir3 : MonoBehaviour
         }
 
 
-        // A zombie that dies inside the trigger never calls OnTriggerExit, so health at or below
-        // zero clears the block here.
+        // A zombie that dies inside the trigger never calls OnTriggerExit, so its health falling to
+        // zero clears the block here, once, on the step it dies.
+        int onceki_can = zombicankac;
         zombicankac = zombi_bedenn.GetComponent<zombican3>().zombican1;
-        if (zombi_iceride == true && zombicankac <= 0)
+        if (zombi_iceride == true && zombicankac <= 0 && onceki_can > 0)
         {
             
             zombi_iceride = false;
@@ -365,9 +366,7 @@ public class camtamir3 : MonoBehaviour
     }
     void OnTriggerExit(Collider disarida)
     {
-        // Unlike OnTriggerEnter, only the "zombi" tag clears the flag on exit; "zombi2" and
-        // "zombi3" stay counted as inside until the health check in Update clears it.
-        if (disarida.gameObject.tag == "zombi")
+        if (disarida.gameObject.tag == "zombi" || disarida.gameObject.tag == "zombi2" || disarida.gameObject.tag == "zombi3")
         {
             zombi_iceride = false;
         }
@@ -501,7 +500,7 @@ public class camtamir3 : MonoBehaviour
                 zamanaralik = 0;
    
             }
-            else if (orta_ana_nesne.GetComponent<Rigidbody>().useGravity == false && sag_ana_nesne.GetComponent<Rigidbody>().useGravity == true && sol_ana_nesne.GetComponent<Rigidbody>().useGravity == true && ui_zaman == 0)
+            else if (orta_ana_nesne.GetComponent<Rigidbody>().useGravity == false && sag_ana_nesne.GetComponent<Rigidbody>().useGravity == true && ui_zaman == 0)
             {
                 scoreui.gelen_puan += 5;
                 puan_yazma_ui.GetComponent<Text>().enabled = true;
@@ -511,7 +510,7 @@ public class camtamir3 : MonoBehaviour
                 zamanaralik = 0;
             }
 
-            else if (orta_ana_nesne.GetComponent<Rigidbody>().useGravity == false && sag_ana_nesne.GetComponent<Rigidbody>().useGravity == false && sol_ana_nesne.GetComponent<Rigidbody>().useGravity == true && ui_zaman == 0)
+            else if (sag_ana_nesne.GetComponent<Rigidbody>().useGravity == false && sol_ana_nesne.GetComponent<Rigidbody>().useGravity == true && ui_zaman == 0)
             {
                 scoreui.gelen_puan += 5;
                 puan_yazma_ui.GetComponent<Text>().enabled = true;

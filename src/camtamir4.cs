@@ -88,9 +88,10 @@ public class camtamir4 : MonoBehaviour
 			yazi_rpr_kapa();
 		}
 		// Throws if the "zombi3" object lacks zombican3; a dead zombie stops blocking repair even
-		// without a trigger exit.
+		// without a trigger exit, once, on the step it dies.
+		int onceki_can = zombicankac;
 		zombicankac = zombi_bedenn.GetComponent<zombican3>().zombican1;
-		if (zombi_iceride && zombicankac <= 0)
+		if (zombi_iceride && zombicankac <= 0 && onceki_can > 0)
 		{
 			zombi_iceride = false;
 		}
@@ -217,7 +218,7 @@ public class camtamir4 : MonoBehaviour
 				sagtaraf();
 				zamanaralik = 0f;
 			}
-			else if (!orta_ana_nesne.GetComponent<Rigidbody>().useGravity && sag_ana_nesne.GetComponent<Rigidbody>().useGravity && sol_ana_nesne.GetComponent<Rigidbody>().useGravity && (double)ui_zaman == 0.0)
+			else if (!orta_ana_nesne.GetComponent<Rigidbody>().useGravity && sag_ana_nesne.GetComponent<Rigidbody>().useGravity && (double)ui_zaman == 0.0)
 			{
 				scoreui.gelen_puan += 5;
 				puan_yazma_ui.GetComponent<Text>().enabled = true;
@@ -226,7 +227,7 @@ public class camtamir4 : MonoBehaviour
 				sagtaraf();
 				zamanaralik = 0f;
 			}
-			else if (!orta_ana_nesne.GetComponent<Rigidbody>().useGravity && !sag_ana_nesne.GetComponent<Rigidbody>().useGravity && sol_ana_nesne.GetComponent<Rigidbody>().useGravity && (double)ui_zaman == 0.0)
+			else if (!sag_ana_nesne.GetComponent<Rigidbody>().useGravity && sol_ana_nesne.GetComponent<Rigidbody>().useGravity && (double)ui_zaman == 0.0)
 			{
 				scoreui.gelen_puan += 5;
 				puan_yazma_ui.GetComponent<Text>().enabled = true;

@@ -86,9 +86,11 @@ public class camtamir5 : MonoBehaviour
 		{
 			yazi_rpr_kapa();
 		}
-		// Throws if the "zombi5" object has no zombican5 component.
+		// Throws if the "zombi5" object has no zombican5 component. Its death clears the flag once,
+		// on the step it dies.
+		int onceki_can = zombicankac;
 		zombicankac = zombi_bedenn.GetComponent<zombican5>().zombican1;
-		if (zombi_iceride && zombicankac <= 0)
+		if (zombi_iceride && zombicankac <= 0 && onceki_can > 0)
 		{
 			zombi_iceride = false;
 		}
@@ -210,7 +212,7 @@ public class camtamir5 : MonoBehaviour
 				sagtaraf();
 				zamanaralik = 0f;
 			}
-			else if (!orta_ana_nesne.GetComponent<Rigidbody>().useGravity && sag_ana_nesne.GetComponent<Rigidbody>().useGravity && sol_ana_nesne.GetComponent<Rigidbody>().useGravity && (double)ui_zaman == 0.0)
+			else if (!orta_ana_nesne.GetComponent<Rigidbody>().useGravity && sag_ana_nesne.GetComponent<Rigidbody>().useGravity && (double)ui_zaman == 0.0)
 			{
 				scoreui.gelen_puan += 5;
 				puan_yazma_ui.GetComponent<Text>().enabled = true;
@@ -219,7 +221,7 @@ public class camtamir5 : MonoBehaviour
 				sagtaraf();
 				zamanaralik = 0f;
 			}
-			else if (!orta_ana_nesne.GetComponent<Rigidbody>().useGravity && !sag_ana_nesne.GetComponent<Rigidbody>().useGravity && sol_ana_nesne.GetComponent<Rigidbody>().useGravity && (double)ui_zaman == 0.0)
+			else if (!sag_ana_nesne.GetComponent<Rigidbody>().useGravity && sol_ana_nesne.GetComponent<Rigidbody>().useGravity && (double)ui_zaman == 0.0)
 			{
 				scoreui.gelen_puan += 5;
 				puan_yazma_ui.GetComponent<Text>().enabled = true;

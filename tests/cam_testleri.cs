@@ -11,12 +11,14 @@ public class cam_testleri {
         new[] { "cam3_sol1", "cam3_sag1", "cam3_orta1" }, new[] { "cam4_sol1", "cam4_sag1", "cam4_orta1" },
         new[] { "cam5_sol1", "cam5_sag1", "cam5_orta1" } };
 
-    /// <summary>Knocks window n's panes down, as a zombie's blow does.</summary>
-    static void camlari_dusur(int n)
+    /// <summary>Knocks window n's panes down (all, or those given: 0 left, 1 right, 2 middle), as a
+    /// zombie's blow does.</summary>
+    static void camlari_dusur(int n, params int[] hangi)
     {
-        foreach (string etiket in camlar[n - 1])
+        for (int i = 0; i < 3; i++)
         {
-            Rigidbody r = GameObject.FindGameObjectWithTag(etiket).GetComponent<Rigidbody>();
+            if (hangi.Length > 0 && System.Array.IndexOf(hangi, i) < 0) continue;
+            Rigidbody r = GameObject.FindGameObjectWithTag(camlar[n - 1][i]).GetComponent<Rigidbody>();
             r.useGravity = true;
             r.constraints = RigidbodyConstraints.None;
         }
@@ -174,5 +176,38 @@ public class cam_testleri {
         oyun.komut("press repair" + n);
         Assert.Equal("DDD", durum(n));
         Assert.Equal(puan + 15, scoreui.gelen_puan);
+    }
+
+    // Issue 18: the panes left down in another order are put back too, and a zombie that walks out of
+    // the repair zone no longer blocks it.
+
+    [Theory]
+    [InlineData(1)]
+    [InlineData(2)]
+    [InlineData(3)]
+    [InlineData(4)]
+    [InlineData(5)]
+    public void sag_ya_da_orta_ve_sol_cam_tamir_edilir_cikan_zombi_engellemez(int n)
+    {
+        oynatici oyun = oyunu_baslat();
+        oyun.oyuncu.transform.position = new Vector3(20 * n, 0, 7);
+        camlari_dusur(n, 1);
+        oyun.komut("wait 0.1");
+        oyun.komut("press repair" + n);
+        Assert.Equal("uuu", durum(n));
+        camlari_dusur(n, 0, 2);
+        oyun.komut("wait 0.75");
+        oyun.komut("press repair" + n);
+        Assert.Equal("uuD", durum(n));
+
+        GameObject zombi = oyun_sahnesi.bul("zombi" + n);
+        zombi.transform.position = new Vector3(20 * n, 0, 6);
+        oyun.komut("wait 0.75");
+        oyun.komut("press repair" + n);
+        Assert.Equal("uuD", durum(n));
+        zombi.transform.position = new Vector3(20 * n, 0, 30);
+        oyun.komut("wait 0.1");
+        oyun.komut("press repair" + n);
+        Assert.Equal("uuu", durum(n));
     }
 }
