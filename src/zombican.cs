@@ -153,8 +153,9 @@ public class zombican : MonoBehaviour {
 	}
 	void OnTriggerEnter(Collider mermigirdi){
 		if(mermigirdi.gameObject.tag == "m9_mermi"){
-			// Destroys the bullet found at Start, not necessarily the one that hit.
-			Destroy(m9_mermii,1e-16f);
+			// Takes the hitting bullet's collider, so that bullet hurts nothing more; the bullet
+			// itself lives on to hide its "+1".
+			Destroy(mermigirdi,1e-16f);
 			zombican1 -= m9_mermi_hasar;
 
 		}

@@ -134,6 +134,9 @@ public class zombican2 : MonoBehaviour {
         if (mermigirdi.gameObject.tag == "m9_mermi")
         {
             
+            // Takes the hitting bullet's collider, so that bullet hurts nothing more; the bullet
+            // itself lives on to hide its "+1".
+            Destroy(mermigirdi, 0.0000000000000001f);
             // Any number of hits can land before the colliders are disabled, so health may go well
             // below zero.
             zombican1 -= m9_mermi_hasar;

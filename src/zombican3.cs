@@ -122,9 +122,9 @@ public class zombican3 : MonoBehaviour
     {
         if (mermigirdi.gameObject.tag == "m9_mermi")
         {
-            // This destroys the bullet object found by tag in Start, not necessarily the collider
-            // that hit.
-            Destroy(m9_mermii, 0.0000000000000001f);
+            // Takes the hitting bullet's collider, so that bullet hurts nothing more; the bullet
+            // itself lives on to hide its "+1".
+            Destroy(mermigirdi, 0.0000000000000001f);
             zombican1 -= m9_mermi_hasar;
         }
     }

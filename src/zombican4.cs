@@ -140,8 +140,9 @@ public class zombican4 : MonoBehaviour {
     {
         if (mermigirdi.gameObject.tag == "m9_mermi")
         {
-           // Removes the bullet object cached in Start, not the one passed in mermigirdi.
-           Destroy(m9_mermii,0.0000000000000001f);
+           // Takes the hitting bullet's collider, so that bullet hurts nothing more; the bullet
+           // itself lives on to hide its "+1".
+           Destroy(mermigirdi,0.0000000000000001f);
             zombican1 -= m9_mermi_hasar;
         }
     }

@@ -142,8 +142,9 @@ public class zombican5 : MonoBehaviour
     {
         if (mermigirdi.gameObject.tag == "m9_mermi")
         {
-            // Destroys the cached tagged bullet, then applies the shared static damage value.
-            Destroy(m9_mermii,0.0000000000000001f);
+            // Takes the hitting bullet's collider, so that bullet hurts nothing more; the bullet
+            // itself lives on to hide its "+1".
+            Destroy(mermigirdi,0.0000000000000001f);
             zombican1 -= m9_mermi_hasar;
         }
     }

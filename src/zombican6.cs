@@ -144,8 +144,9 @@ public class zombican6 : MonoBehaviour
     {
         if (mermigirdi.gameObject.tag == "m9_mermi")
         {
-            // The cached tagged bullet is destroyed, then health drops by the shared damage value.
-            Destroy(m9_mermii,0.0000000000000001f);
+            // Takes the hitting bullet's collider, so that bullet hurts nothing more; the bullet
+            // itself lives on to hide its "+1".
+            Destroy(mermigirdi,0.0000000000000001f);
             zombican1 -= m9_mermi_hasar;
         }
     }

@@ -220,4 +220,38 @@ public class zombi_testleri {
         Assert.Equal(3, acik_spawner());
         Assert.Contains("Text lwl_yazi: 2", oyun.komut("show"));
     }
+
+    // Issue 18 (zombican .. zombican6): the bullet that hits a zombie hurts nothing more.
+
+    /// <summary>The health of the zombie named, whichever of zombican .. zombican6 it carries.</summary>
+    static int can(string ad)
+    {
+        GameObject z = oyun_sahnesi.bul(ad);
+        object c = (object)z.GetComponent<zombican>() ?? (object)z.GetComponent<zombican2>() ?? (object)z.GetComponent<zombican3>()
+            ?? (object)z.GetComponent<zombican4>() ?? (object)z.GetComponent<zombican5>() ?? z.GetComponent<zombican6>();
+        return (int)c.GetType().GetField("zombican1").GetValue(c);
+    }
+
+    [Theory]
+    [InlineData("zombi1", "zombi2")]
+    [InlineData("zombi2", "zombi1")]
+    [InlineData("zombi3", "zombi1")]
+    [InlineData("zombi4", "zombi1")]
+    [InlineData("zombi5", "zombi1")]
+    [InlineData("zombi6", "zombi1")]
+    public void mermi_vurdugu_zombiden_sonra_arkadakini_vurmaz(string ondeki, string arkadaki)
+    {
+        oynatici oyun = oyun_ac(1);
+        oyun.komut("wait 20");
+        // Two zombies come at the player, inside, one behind the other in the pistol's line.
+        oyun_sahnesi.bul(ondeki).transform.position = new Vector3(0.3f, 0, 4);
+        oyun_sahnesi.bul(arkadaki).transform.position = new Vector3(0.3f, 0, 7);
+        int on = can(ondeki), arka = can(arkadaki);
+        oyun.komut("hold fire");
+        oyun.komut("wait 0.05");
+        oyun.komut("release fire");
+        oyun.komut("wait 1");
+        Assert.Equal(on - 25, can(ondeki));
+        Assert.Equal(arka, can(arkadaki));
+    }
 }
