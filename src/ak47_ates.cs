@@ -89,11 +89,11 @@ public class ak47_ates : MonoBehaviour {
         }
         if (kamera_cevir == true) {
             kamera_zaman += Time.deltaTime;
-            // Kick accumulates every frame inside the first 0.06 s, so its size depends on frame
-            // rate. At 60 fps about three frames add roughly 0.9 to kamera_sekme.
+            // Kick accumulates by frame time inside the first 0.06 s: at 60 fps three frames add
+            // roughly 0.9 to kamera_sekme.
             if (kamera_zaman > 0.001f && kamera_zaman < 0.06) {
-                FirstPersonController.lazim4 += 0.48f;
-                kamera_sekme += 0.3f;
+                FirstPersonController.lazim4 += 28.8f * Time.deltaTime;
+                kamera_sekme += 18f * Time.deltaTime;
             }
             if (kamera_zaman > 0.07f) {
                 FirstPersonController.lazim4 = 0;
@@ -116,6 +116,7 @@ public class ak47_ates : MonoBehaviour {
         // banked for instant fire.
         if (zaman_art_ak47 == false && ateszaman_ak47 < ates_ara && ateszaman_ak47 < 0.1f) {
             ateszaman_ak47 += Time.deltaTime;
+            if (ateszaman_ak47 > 0.1f) ateszaman_ak47 = 0.1f;
         }
         ak47_ates_etme();
 	}

@@ -92,10 +92,10 @@ public class bow_ates : MonoBehaviour {
 
         if (yay_ates == true) {
             yay_ates_zaman += Time.deltaTime;
-            // A press adds draw steps only inside this 0.01 to 0.03 s window, one per frame, so
-            // how many it adds depends on frame rate.
-            if (yay_ates_zaman > 0.01f && yay_ates_zaman < 0.03f) {
+            // A press adds one draw step once it has been held past 0.01 s.
+            if (yay_ates_zaman > 0.01f) {
                 ates_hazir++;
+                yay_ates = false;
             }
             if (yay_ates_zaman > 0.03f) {
                 yay_ates = false;
@@ -107,8 +107,7 @@ public class bow_ates : MonoBehaviour {
         if (kamera_cevir == true) {
             kamera_zaman += Time.deltaTime;
             kamera_zaman2 += Time.deltaTime;
-            // kamera_zaman is never reset in this class. After its first 2 s it no longer blocks
-            // the rest of Update.
+            // For 2 s after a draw starts or a shot leaves, the rest of Update is blocked.
             if (kamera_zaman < 2f) {
                 ateszaman_bow = 0;
                 return;
@@ -147,6 +146,7 @@ public class bow_ates : MonoBehaviour {
             yay_ates = true;
             if (ates_hazir == 0) {
                 kamera_cevir = true;
+                kamera_zaman = 0f;
             }
         }
     }
@@ -173,6 +173,7 @@ public class bow_ates : MonoBehaviour {
         if (bow_göster == true && bow_mermi >= 0 && bow_jarjor >= 1 && ates_hazir >= 2) {         
             jarjor.GetComponent<Animation>().Play("bow_ates_sonra");
             kamera_zaman2 = 0;
+            kamera_zaman = 0f;
             player_beden.GetComponent<Animation>().Play("bow_ates_2");
             kamera_cevir = true;
             bow_jarjor--;

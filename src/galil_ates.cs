@@ -92,13 +92,13 @@ public class galil_ates : MonoBehaviour {
 			galil_mermi -= 30;
 		}
 		
-		// Recoil lasts 0.11 seconds: from 0.001 to 0.07 the camera offset grows by 0.08 and the
-		// kick by 0.3 each frame, and both reset to zero after 0.08.
+		// Recoil lasts 0.11 seconds: from 0.001 to 0.07 the camera offset grows by 4.8 and the
+		// kick by 18 a second (0.08 and 0.3 a frame at 60 fps), and both reset to zero after 0.08.
 		if (kamera_cevir) {
 			kamera_zaman += Time.deltaTime;
 			if(kamera_zaman > 0.001 && kamera_zaman < 0.07){
-				FirstPersonController.lazim3 += 0.08f;
-				kamera_sekme += 0.3f;
+				FirstPersonController.lazim3 += 4.8f * Time.deltaTime;
+				kamera_sekme += 18f * Time.deltaTime;
 			}
 			if(kamera_zaman > 0.08){
 				FirstPersonController.lazim3 = 0f;
@@ -137,6 +137,7 @@ public class galil_ates : MonoBehaviour {
 		if (!(zaman_art_galil) && ateszaman_galil < ates_ara) {
 			if(ateszaman_galil < 0.1){
 				ateszaman_galil += Time.deltaTime;
+				if (ateszaman_galil > 0.1) ateszaman_galil = 0.1f;
 			}
 		}
 		

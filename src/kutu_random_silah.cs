@@ -96,19 +96,18 @@ public class kutu_random_silah : MonoBehaviour {
 
 	void Update () {
 	
-		// silah_al runs for about 3.04 seconds after a pickup; past 3 seconds the blocks below
-		// show the chosen weapon's renderers.
+		// silah_al runs until the frame after the timer passes 3 seconds; past 3 seconds the
+		// blocks below show the chosen weapon's renderers, once at any frame length.
 		if (silah_al == true) {
 			silah_al_zaman += Time.deltaTime;
 			
-			if (silah_al_zaman > 3.04) {
+			if (silah_al_zaman - Time.deltaTime > 3f) {
 				silah_al_zaman = 0f;
 				silah_al = false;
 			}
 		}
 
-		// The reveal waits past 3 seconds so the grab animation plays before the weapon appears;
-		// it only fires in the window from 3 to 3.04, so a long frame can skip it.
+		// The reveal waits past 3 seconds so the grab animation plays before the weapon appears.
 		if (silah_al_zaman > 3f && x == 1) {
 			su_tabanca1.GetComponent<su_tabanca_ates> ().enabled = true;
 
@@ -196,6 +195,9 @@ public class kutu_random_silah : MonoBehaviour {
 			if(kapak_anim_zaman>3 && kapak_anim_zaman < 7.5){
 				
 				silah_alma_buton.GetComponent<Image>().enabled = true;
+			}
+			if(kapak_anim_zaman >= 7.5){
+				silah_alma_buton.GetComponent<Image>().enabled = false;
 			}
 			
 			

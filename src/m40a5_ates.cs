@@ -77,9 +77,10 @@ public class m40a5_ates : MonoBehaviour {
 				return;
 			}
 			// The flag clears only after 2.41 s, so there is a short window where the early return
-			// has ended but reloading is still marked.
+			// has ended but reloading is still marked; the timer starts again for the next reload.
 			if (jarjor_zaman > 2.41) {
 				jarjor_Degis = false;
+				jarjor_zaman = 0;
 			}
 
 		}
@@ -183,12 +184,13 @@ public class m40a5_ates : MonoBehaviour {
             GetComponent<AudioSource>().Play();
             ui_hareket.deger = 2;
             GameObject mermidegisken = (GameObject)Instantiate(mermi, mermi_cikis.transform.position, mermi_cikis.transform.rotation);
-			// Empty magazine with reserve left reloads 5 rounds, e.g. reserve 12 becomes 7.
-			// Reserve below 5 still subtracts 5 and can go negative.
+			// Empty magazine with reserve left reloads 5 rounds, e.g. reserve 12 becomes 7;
+			// a reserve below 5 is loaded whole.
 			if (m40a5_jarjor == 0 && m40a5_mermi>= 1) {
 				jarjor_Degis = true;
 				m40a5_jarjor = 5;
-				m40a5_mermi -= 5;
+				if (m40a5_mermi < 5) m40a5_jarjor = m40a5_mermi;
+				m40a5_mermi -= m40a5_jarjor;
 				player_beden.GetComponent<Animation> ().Play ("player_jarjor_asil");
 				GetComponent<Animation> ().Play ("m40a5_jarjor_Degis");
 
@@ -220,7 +222,8 @@ public class m40a5_ates : MonoBehaviour {
 			if (m40a5_jarjor == 0 && m40a5_mermi>= 1) {
 				jarjor_Degis = true;
 				m40a5_jarjor = 5;
-				m40a5_mermi -= 5;
+				if (m40a5_mermi < 5) m40a5_jarjor = m40a5_mermi;
+				m40a5_mermi -= m40a5_jarjor;
 				player_beden.GetComponent<Animation> ().Play ("player_jarjor_asil");
 				GetComponent<Animation> ().Play ("m40a5_jarjor_Degis");
 

@@ -100,14 +100,14 @@ public class m9_ates : MonoBehaviour {
            
             atesefect2.GetComponent<ParticleSystem>().loop = false;
         }
-       // Camera kick: from 0.01 to 0.03 s lazim3 gains 0.1 per frame, it is zeroed after 0.042 s,
+       // Camera kick: from 0.01 to 0.03 s lazim3 gains 6 a second, it is zeroed after 0.042 s,
        // and the kick ends at 0.4 s.
        if (kamera_cevir)
         {
             kamera_zaman += Time.deltaTime;
             if (kamera_zaman > 0.01 && kamera_zaman < 0.03)
             {
-                FirstPersonController.lazim3 += 0.1f;
+                FirstPersonController.lazim3 += 6f * Time.deltaTime;
             }
            
             if (kamera_zaman > 0.042){
@@ -134,7 +134,7 @@ public class m9_ates : MonoBehaviour {
             ateszaman += Time.deltaTime;
             if(ateszaman>0.81)
             {
-                
+                ateszaman = 0.81f;
             }
         }
         // Writes the shared counter every frame while this script is enabled, so it must be

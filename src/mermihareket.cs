@@ -88,7 +88,8 @@ public class mermihareket : MonoBehaviour {
         // afterward, so the first frame moves by the inspector value.
         transform.Translate(0.0f, 0.0f, mermi_hiz_baslangic);
 
-        // Lifetime is 2.5 seconds from the first frame, shorter than the ray gun projectile's 3.5.
+        // Lifetime is 2.5 seconds from the first frame, shorter than the ray gun projectile's 3.5;
+        // OnDestroy hides a popup still showing.
         Destroy(gameObject, 2.5f);
 
 
@@ -176,6 +177,18 @@ public class mermihareket : MonoBehaviour {
         
     }
 
+    /// <summary>
+    /// A popup this projectile still shows is hidden when the projectile goes, so its slot is freed.
+    /// </summary>
+    void OnDestroy()
+    {
+        if (canvas1) puan_ekleme_canvas1.GetComponent<Text>().enabled = false;
+        if (canvas2) puan_ekleme_canvas2.GetComponent<Text>().enabled = false;
+        if (canvas3) puan_ekleme_canvas3.GetComponent<Text>().enabled = false;
+        if (canvas4) puan_ekleme_canvas4.GetComponent<Text>().enabled = false;
+        if (canvas5) puan_ekleme_canvas5.GetComponent<Text>().enabled = false;
+    }
+
     void OnTriggerEnter(Collider deneme)
     {
         // Only five zombie tags count here; "zombi6" is not included, unlike in the ray gun
@@ -196,9 +209,9 @@ public class mermihareket : MonoBehaviour {
 
             }
 
-            // A later slot opens only when the one before has shown for more than 0.2 seconds, so
-            // quick repeat hits in that window add score without a popup.
-            if (puan_ekleme_canvas1.GetComponent<Text>().enabled == true && puan_ekleme_canvas2.GetComponent<Text>().enabled == false && zaman_canvas1 > 0.2f)
+            // A later slot opens when the one before is another projectile's, or this one's has
+            // shown for more than 0.2 seconds, so its quick repeat hits add score without a popup.
+            if (puan_ekleme_canvas1.GetComponent<Text>().enabled == true && puan_ekleme_canvas2.GetComponent<Text>().enabled == false && (zaman_canvas1 > 0.2f || !canvas1))
             {
 
                 canvas2 = true;
@@ -207,7 +220,7 @@ public class mermihareket : MonoBehaviour {
 
             }
 
-            if (puan_ekleme_canvas1.GetComponent<Text>().enabled == true && puan_ekleme_canvas2.GetComponent<Text>().enabled == true && puan_ekleme_canvas3.GetComponent<Text>().enabled == false && zaman_canvas2 > 0.2f)
+            if (puan_ekleme_canvas1.GetComponent<Text>().enabled == true && puan_ekleme_canvas2.GetComponent<Text>().enabled == true && puan_ekleme_canvas3.GetComponent<Text>().enabled == false && (zaman_canvas2 > 0.2f || !canvas2))
             {
 
                 canvas3 = true;
@@ -215,7 +228,7 @@ public class mermihareket : MonoBehaviour {
                 puan_ekleme_canvas3.GetComponent<Animation>().Play("puan_+1");
 
             }
-            if (puan_ekleme_canvas1.GetComponent<Text>().enabled == true && puan_ekleme_canvas2.GetComponent<Text>().enabled == true && puan_ekleme_canvas3.GetComponent<Text>().enabled == true && puan_ekleme_canvas4.GetComponent<Text>().enabled == false && zaman_canvas3 > 0.2f)
+            if (puan_ekleme_canvas1.GetComponent<Text>().enabled == true && puan_ekleme_canvas2.GetComponent<Text>().enabled == true && puan_ekleme_canvas3.GetComponent<Text>().enabled == true && puan_ekleme_canvas4.GetComponent<Text>().enabled == false && (zaman_canvas3 > 0.2f || !canvas3))
             {
 
                 canvas4 = true;
@@ -224,7 +237,7 @@ public class mermihareket : MonoBehaviour {
 
             }
 
-            if (puan_ekleme_canvas1.GetComponent<Text>().enabled == true && puan_ekleme_canvas2.GetComponent<Text>().enabled == true && puan_ekleme_canvas3.GetComponent<Text>().enabled == true && puan_ekleme_canvas4.GetComponent<Text>().enabled == true && puan_ekleme_canvas5.GetComponent<Text>().enabled == false && zaman_canvas4 > 0.2f)
+            if (puan_ekleme_canvas1.GetComponent<Text>().enabled == true && puan_ekleme_canvas2.GetComponent<Text>().enabled == true && puan_ekleme_canvas3.GetComponent<Text>().enabled == true && puan_ekleme_canvas4.GetComponent<Text>().enabled == true && puan_ekleme_canvas5.GetComponent<Text>().enabled == false && (zaman_canvas4 > 0.2f || !canvas4))
             {
 
                 canvas5 = true;

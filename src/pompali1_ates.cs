@@ -99,7 +99,7 @@ public class pompali1_ates : MonoBehaviour {
 			// Camera kick: small upward steps for about 0.05 s, then reset to zero after 0.062 s;
 			// the cycle ends at 0.26 s.
 			if ( kamera_zaman > 0.01f && kamera_zaman < 0.06f	){
-				FirstPersonController.lazim2 += 0.03f;
+				FirstPersonController.lazim2 += 1.8f * Time.deltaTime;
 			}
 			if ( kamera_zaman > 0.06200f){
 				FirstPersonController.lazim2 =0;
@@ -126,7 +126,7 @@ public class pompali1_ates : MonoBehaviour {
 				if ( ! ates_deger && zaman_ates_pompali1 < 1.7f ){
 					zaman_ates_pompali1+=Time.deltaTime;
 					if (zaman_ates_pompali1> 1.7f) {
-					
+						zaman_ates_pompali1 = 1.7f;
 					}
 				}
 		}

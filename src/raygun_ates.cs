@@ -176,16 +176,15 @@ public class raygun_ates : MonoBehaviour {
             raygun_mermi = raygun_mermi - 10;
         }
 
-        // Recoil lasts about 0.08 seconds. For each frame between 0.001 and 0.06 seconds the
-        // values grow by 0.99 and 0.3, so the total kick depends on frame rate. After 0.07 seconds
-        // both go back to zero.
+        // Recoil lasts about 0.08 seconds. Between 0.001 and 0.06 seconds the values grow by 59.4
+        // and 18 a second (0.99 and 0.3 a frame at 60 fps). After 0.07 seconds both go back to zero.
         if (kamera_cevir)
         {
             kamera_zaman += Time.deltaTime;
             if (kamera_zaman > 0.001f && kamera_zaman < 0.06f)
             {
-                FirstPersonController.lazim4 = FirstPersonController.lazim4 + 0.99f;
-                kamera_sekme = kamera_sekme + 0.3f;
+                FirstPersonController.lazim4 = FirstPersonController.lazim4 + 59.4f * Time.deltaTime;
+                kamera_sekme = kamera_sekme + 18f * Time.deltaTime;
             }
 
             if (kamera_zaman > 0.07f)
@@ -230,6 +229,7 @@ public class raygun_ates : MonoBehaviour {
         if (zaman_art_raygun == false && ateszaman_raygun < ates_ara && ateszaman_raygun < 0.8f)
         {
             ateszaman_raygun = (ateszaman_raygun + Time.deltaTime);
+            if (ateszaman_raygun > 0.8f) ateszaman_raygun = 0.8f;
         }
 
         // Firing runs last, after the refill, recoil and timer steps for this frame.

@@ -110,8 +110,8 @@ public class raygun_mermi_yeni : MonoBehaviour {
         // mermi_hiz_baslangic is set to zero on impact, so the projectile stops where it hit.
         transform.Translate(0.0f, 0.0f, mermi_hiz_baslangic);
 
-        // The 3.5 second lifetime runs from the first frame, so popups this object owns are only
-        // hidden while it still exists.
+        // The 3.5 second lifetime runs from the first frame; OnDestroy hides the popups this
+        // object still shows.
         Destroy(gameObject, 3.5f);
 
         if (canvas2 == true)
@@ -170,6 +170,18 @@ public class raygun_mermi_yeni : MonoBehaviour {
 
     }
 
+    /// <summary>
+    /// A popup this projectile still shows is hidden when the projectile goes, so its slot is freed.
+    /// </summary>
+    void OnDestroy()
+    {
+        if (canvas1) puan_ekleme_canvas1.GetComponent<Text>().enabled = false;
+        if (canvas2) puan_ekleme_canvas2.GetComponent<Text>().enabled = false;
+        if (canvas3) puan_ekleme_canvas3.GetComponent<Text>().enabled = false;
+        if (canvas4) puan_ekleme_canvas4.GetComponent<Text>().enabled = false;
+        if (canvas5) puan_ekleme_canvas5.GetComponent<Text>().enabled = false;
+    }
+
 
     /// <summary>
     /// Every trigger contact with a zombie adds a point, so a projectile that stays alive can score
@@ -190,9 +202,8 @@ public class raygun_mermi_yeni : MonoBehaviour {
             scoreui.gelen_puan = scoreui.gelen_puan + 1;
 
 
-            // Slots fill in order. Since the checks run one after another, a slot that was just
-            // turned on can let the next check pass in the same call, but only when the previous
-            // slot's timer is above zero, which needs at least one Update first.
+            // Slots fill in order. The next slot opens when the one before is another projectile's,
+            // or this one's has shown for at least one Update, so a call turns on one slot only.
             if (puan_ekleme_canvas1.GetComponent<Text>().enabled == false && puan_ekleme_canvas2.GetComponent<Text>().enabled == false && puan_ekleme_canvas3.GetComponent<Text>().enabled == false && puan_ekleme_canvas4.GetComponent<Text>().enabled == false && puan_ekleme_canvas5.GetComponent<Text>().enabled == false)
             {
 
@@ -202,7 +213,7 @@ public class raygun_mermi_yeni : MonoBehaviour {
 
             }
 
-            if (puan_ekleme_canvas1.GetComponent<Text>().enabled == true && puan_ekleme_canvas2.GetComponent<Text>().enabled == false && zaman_canvas1 > 0f)
+            if (puan_ekleme_canvas1.GetComponent<Text>().enabled == true && puan_ekleme_canvas2.GetComponent<Text>().enabled == false && (zaman_canvas1 > 0f || !canvas1))
             {
 
                 canvas2 = true;
@@ -211,7 +222,7 @@ public class raygun_mermi_yeni : MonoBehaviour {
 
             }
 
-            if (puan_ekleme_canvas1.GetComponent<Text>().enabled == true && puan_ekleme_canvas2.GetComponent<Text>().enabled == true && puan_ekleme_canvas3.GetComponent<Text>().enabled == false && zaman_canvas2 > 0f)
+            if (puan_ekleme_canvas1.GetComponent<Text>().enabled == true && puan_ekleme_canvas2.GetComponent<Text>().enabled == true && puan_ekleme_canvas3.GetComponent<Text>().enabled == false && (zaman_canvas2 > 0f || !canvas2))
             {
 
                 canvas3 = true;
@@ -219,7 +230,7 @@ public class raygun_mermi_yeni : MonoBehaviour {
                 puan_ekleme_canvas3.GetComponent<Animation>().Play("puan_+1");
 
             }
-            if (puan_ekleme_canvas1.GetComponent<Text>().enabled == true && puan_ekleme_canvas2.GetComponent<Text>().enabled == true && puan_ekleme_canvas3.GetComponent<Text>().enabled == true && puan_ekleme_canvas4.GetComponent<Text>().enabled == false && zaman_canvas3 > 0f)
+            if (puan_ekleme_canvas1.GetComponent<Text>().enabled == true && puan_ekleme_canvas2.GetComponent<Text>().enabled == true && puan_ekleme_canvas3.GetComponent<Text>().enabled == true && puan_ekleme_canvas4.GetComponent<Text>().enabled == false && (zaman_canvas3 > 0f || !canvas3))
             {
 
                 canvas4 = true;
@@ -228,7 +239,7 @@ public class raygun_mermi_yeni : MonoBehaviour {
 
             }
 
-            if (puan_ekleme_canvas1.GetComponent<Text>().enabled == true && puan_ekleme_canvas2.GetComponent<Text>().enabled == true && puan_ekleme_canvas3.GetComponent<Text>().enabled == true && puan_ekleme_canvas4.GetComponent<Text>().enabled == true && puan_ekleme_canvas5.GetComponent<Text>().enabled == false && zaman_canvas4 > 0f)
+            if (puan_ekleme_canvas1.GetComponent<Text>().enabled == true && puan_ekleme_canvas2.GetComponent<Text>().enabled == true && puan_ekleme_canvas3.GetComponent<Text>().enabled == true && puan_ekleme_canvas4.GetComponent<Text>().enabled == true && puan_ekleme_canvas5.GetComponent<Text>().enabled == false && (zaman_canvas4 > 0f || !canvas4))
             {
 
                 canvas5 = true;

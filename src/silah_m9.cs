@@ -16,12 +16,12 @@ public class silah_m9 : MonoBehaviour {
     // Use this for initialization
     void Start () {
         Vector3 asdasd = new Vector3(270f,0f,0f);
-        // The 270 degree start rotation is replaced on the first physics step, because eulerAngles
+        // The 270 degree start rotation is replaced on the first frame, because eulerAngles
         // are set there outright.
         transform.Rotate(270f, 0f, 0f);
 	}
 	
-	void FixedUpdate () {
+	void Update () {
 
         // Yaw is clamped to -180..180, so turning cannot go past half a circle either way.
         rot2 = rot2 + Input.GetAxis("Mouse X") * hassaslik;
@@ -33,8 +33,8 @@ public class silah_m9 : MonoBehaviour {
         rot = Mathf.Clamp(rot, -90, 90);
 
 
-        // rot is the pitch value but is written to Y here; yaw rot2 is never applied.
-        transform.eulerAngles = new Vector3(0, rot, 0);
-        silah.transform.eulerAngles = new Vector3(rot, 0f, 0);
+        // The yaw turns this object; the weapon takes the pitch on top of the same yaw.
+        transform.eulerAngles = new Vector3(0, rot2, 0);
+        silah.transform.eulerAngles = new Vector3(rot, rot2, 0);
     }
 }

@@ -84,12 +84,11 @@ public class su_tabanca_ates : MonoBehaviour {
 		if (kamera_cevir){
 
 			kamera_zaman += Time.deltaTime;
-				// For about 0.07 seconds each frame adds to the kick, so the total depends on
-				// frame rate: at 60 fps roughly 4 frames give lazim3 about 0.32 and kamera_sekme
-				// about 1.2.
+				// For about 0.07 seconds each frame adds to the kick by its frame time: at 60 fps
+				// roughly 4 frames give lazim3 about 0.32 and kamera_sekme about 1.2.
 				if (kamera_zaman > 0.001 && kamera_zaman < 0.07){
-					FirstPersonController.lazim3 += 0.08f;
-					kamera_sekme += 0.3f;
+					FirstPersonController.lazim3 += 4.8f * Time.deltaTime;
+					kamera_sekme += 18f * Time.deltaTime;
 
 				}
 				if (kamera_zaman>0.08){

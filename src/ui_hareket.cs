@@ -34,12 +34,6 @@ public class ui_hareket : MonoBehaviour {
 			ui_sag.GetComponent<Animation>().Play("ui_sag2");
 			ui_sol.GetComponent<Animation>().Play("ui_sol2");
 			
-			// When zaman falls between 0.01 and 0.03 it is reset, so with short frames it may
-			// never reach 0.07 and deger can stay at 1.
-			if (zaman > 0.01 &&  zaman < 0.03 ){
-				
-				zaman = 0;
-			}
 			if (zaman > 0.07){
 				
 				zaman = 0;

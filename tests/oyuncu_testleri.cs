@@ -28,12 +28,13 @@ public class oyuncu_testleri {
         oyun.komut("axis Mouse X 0");
         Assert.Equal(10 * FirstPersonController.sensivity_rotate, oyun.oyuncu.transform.eulerAngles.y, 3);
 
-        // silah_m9: Mouse Y, times -hassaslik each physics step, turns its object about y and the weapon about x.
+        // silah_m9, each frame: Mouse X times hassaslik turns its object about y (the frame of 10
+        // above: 20 degrees), Mouse Y times -hassaslik tilts the weapon about x.
         oyun.komut("axis Mouse Y 1");
         oyun.komut("wait 0.1");
         oyun.komut("axis Mouse Y 0");
-        Assert.Equal(350f, oyun_sahnesi.bul("silah_m9_model").transform.eulerAngles.x, 2);
-        Assert.Equal(350f, oyun_sahnesi.bul("silah_m9_bakis").transform.eulerAngles.y, 2);
+        Assert.Equal(348f, oyun_sahnesi.bul("silah_m9_model").transform.eulerAngles.x, 2);
+        Assert.Equal(20f, oyun_sahnesi.bul("silah_m9_bakis").transform.eulerAngles.y, 2);
 
         Assert.Equal(new Vector3(5, 0, -40), oyun_sahnesi.bul("denemetp").transform.position);
         Assert.Equal(new Vector3(10, 0, -30), oyun_sahnesi.bul("test3").transform.position);

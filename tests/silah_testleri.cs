@@ -239,9 +239,125 @@ public class silah_testleri {
         kutu.random_silah_al();
         Assert.False(ak47_ates.ak47_göster);
         oyun.komut("wait 4.7");
-        Assert.Contains("Image kutu_al_buton", oyun.komut("show"));
-        oyun.komut("press box_take");
+        Assert.DoesNotContain("Image kutu_al_buton", oyun.komut("show"));
+        kutu.random_silah_al();
         Assert.False(ak47_ates.ak47_göster);
         Assert.True(gorunur("m9_govde"));
+    }
+
+    // Issue 19: reloads, long and short frames, the crosshair and the "+1" popups.
+
+    static oynatici kutudan(int tohum)
+    {
+        oynatici oyun = baslat();
+        scoreui.gelen_puan = 950;
+        oyun.oyuncu.transform.position = new Vector3(-70, 0, 0);
+        oyun.komut("wait 0.1");
+        Random.InitState(tohum);
+        oyun.komut("press box_open");
+        oyun.komut("wait 3.1");
+        oyun.komut("press box_take");
+        return oyun;
+    }
+
+    [Fact]
+    public void m40a5_her_doldurmada_kilitlenir_ve_yedekte_olani_doldurur()
+    {
+        oynatici oyun = baslat();
+        scoreui.gelen_puan = 100;
+        oyun.oyuncu.transform.position = new Vector3(-40, 0, 0);
+        oyun.komut("wait 0.1");
+        oyun.komut("press buy_m40a5");
+        oyun.komut("wait 3.1");
+        // Held: the last round leaves at once, the reload locks until 2.4 s, the last round again
+        // at 4.8; the second reload too locks until 7.2.
+        m40a5_ates.m40a5_jarjor = 1;
+        oyun.komut("hold fire");
+        oyun.komut("wait 3");
+        m40a5_ates.m40a5_jarjor = 1;
+        oyun.komut("wait 5");
+        Assert.Contains("Text mermiui: 5/10", oyun.komut("show"));
+        oyun.komut("release fire");
+        // A reserve of 3 fills the magazine with 3.
+        oyun_sahnesi.bul("m40a5").GetComponent<m40a5_ates>().m40a5_mermi = 3;
+        m40a5_ates.m40a5_jarjor = 1;
+        oyun.komut("wait 2.5");
+        oyun.komut("hold fire");
+        oyun.komut("wait 0.1");
+        Assert.Contains("Text mermiui: 3/0", oyun.komut("show"));
+    }
+
+    [Fact]
+    public void kutudan_yay_uzun_karelerde_gelir_ve_her_cekiste_bekler()
+    {
+        oynatici oyun = kutudan(6);
+        // Frames of 0.08 s step the pickup timer over 3 to 3.04 at once; the bow still comes up.
+        for (int i = 0; i < 45; i++) Motor.kare(0.08f);
+        Assert.True(gorunur("bow_yay"));
+        // A tap at 250 frames a second is one draw step, as at 60: no arrow leaves.
+        oyun.komut("hold fire");
+        for (int i = 0; i < 5; i++) Motor.kare(0.004f);
+        oyun.komut("release fire");
+        oyun.komut("wait 3");
+        Assert.Equal(0, sayi("ok(Clone)"));
+        // Held, the second step looses the arrow; the next waits out the reload, 2 s and its draw.
+        oyun.komut("hold fire");
+        oyun.komut("wait 6");
+        Assert.Contains("Text mermiui: 1/15", oyun.komut("show"));
+    }
+
+    [Fact]
+    public void bosta_uzun_karelerde_ates_yok_ve_nisangah_durulur()
+    {
+        oynatici oyun = baslat();
+        // After a shot the pistol idles at 14 frames a second: it fires no more by itself.
+        oyun.komut("hold fire");
+        for (int i = 0; i < 60 && m9_ates.m9kursun == 12; i++) Motor.kare(1 / 60f);
+        oyun.komut("release fire");
+        for (int i = 0; i < 15; i++) Motor.kare(0.07f);
+        Assert.Equal(11, m9_ates.m9kursun);
+
+        // The galil's shot plays the crosshair's fire animation, which ends; idle at 50 frames a
+        // second it fires no more by itself.
+        scoreui.gelen_puan = 500;
+        oyun.oyuncu.transform.position = new Vector3(-50, 0, 0);
+        oyun.komut("wait 0.1");
+        oyun.komut("press buy_galil");
+        oyun.komut("wait 2.8");
+        galil_ates galil = oyun_sahnesi.bul("galil").GetComponent<galil_ates>();
+        oyun.komut("hold fire");
+        oyun.komut("wait 0.05");
+        oyun.komut("release fire");
+        oyun.komut("wait 0.2");
+        Assert.Equal(0, ui_hareket.deger);
+        int kalan = galil.galil_jarjor;
+        oyun.komut("hold fire");
+        oyun.komut("release fire");
+        for (int i = 0; i < 100; i++) Motor.kare(0.02f);
+        Assert.Equal(kalan - 1, galil.galil_jarjor);
+    }
+
+    [Fact]
+    public void gec_vuran_mermi_ve_isin_yazisini_birakmaz()
+    {
+        oynatici oyun = kutudan(0);
+        oyun.komut("wait 5");
+        oyun.komut("hold fire");
+        oyun.komut("wait 0.1");
+        oyun.komut("release fire");
+        // A zombie steps into the bullet and the ray side by side 2.1 s into their flight: the
+        // bullet's "+1" (slot 1) goes with it at 2.5 s. Another steps into the ray at 3 s.
+        oyun.komut("wait 2");
+        oyun_sahnesi.bul("zombi2").transform.position = oyun_sahnesi.bul("mermi(Clone)").transform.position;
+        oyun.komut("wait 0.05");
+        Assert.Contains("Text puan_+1: ", oyun.komut("show"));
+        oyun.komut("wait 0.7");
+        Assert.DoesNotContain("Text puan_+1: ", oyun.komut("show"));
+        oyun.komut("wait 0.2");
+        oyun_sahnesi.bul("zombi3").transform.position = oyun_sahnesi.bul("raygun_mermi_yeni(Clone)").transform.position;
+        oyun.komut("wait 0.05");
+        Assert.Contains("Text puan_+1: ", oyun.komut("show"));
+        oyun.komut("wait 1");
+        Assert.DoesNotContain("Text puan_+1: ", oyun.komut("show"));
     }
 }

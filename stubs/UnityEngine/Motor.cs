@@ -1,5 +1,5 @@
 // Stands in for Unity: the engine's part of running the scripts. It keeps the scene's objects, sends
-// the messages (Awake, Start, FixedUpdate, Update, OnGUI, OnTrigger*), steps time and the plain physics,
+// the messages (Awake, Start, FixedUpdate, Update, OnGUI, OnTrigger*, OnDestroy), steps time and the plain physics,
 // clones for Instantiate and removes what Destroy asked for. The host drives it a frame at a time.
 using System;
 using System.Collections.Generic;
@@ -180,6 +180,10 @@ namespace UnityEngine
                 float kalan = yok_edilecek[o] - dt;
                 if (kalan > 0 && yok_edilecek[o] > 0) { yok_edilecek[o] = kalan; continue; }
                 yok_edilecek.Remove(o);
+                // OnDestroy reaches the awake scripts of an object Destroy removes.
+                if (o is GameObject s)
+                    foreach (Component c in s.bilesenler.ToArray())
+                        if (c is MonoBehaviour m && m.uyandi && !m.yok_edildi) m.mesaj("OnDestroy");
                 yok_isaretle(o);
                 if (o is GameObject g) nesneler.Remove(g);
             }
