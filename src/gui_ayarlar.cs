@@ -77,6 +77,7 @@ public class gui_ayarlar : MonoBehaviour
             {
                 Time.timeScale = 1;
                 ayarlar_menu = false;
+                pause_menu = false;
             }
                 
         }
@@ -159,7 +160,7 @@ public class gui_ayarlar : MonoBehaviour
                     terrain7.GetComponent<Terrain>().enabled = false;
                 }
 
-                if (meshTexturehSliderValue < 2.5f && meshTexturehSliderValue > 1)
+                if (meshTexturehSliderValue < 2.5f && meshTexturehSliderValue >= 1)
                 {
                     terrain7.GetComponent<Terrain>().enabled = false;
                     terrain6.GetComponent<Terrain>().enabled = false;
@@ -170,7 +171,7 @@ public class gui_ayarlar : MonoBehaviour
                     terrain1.GetComponent<Terrain>().enabled = true;
                     terrain3.GetComponent<Terrain>().enabled = true;
                 }
-                if (meshTexturehSliderValue < 4.5f && meshTexturehSliderValue > 3.5f)
+                if (meshTexturehSliderValue < 4.5f && meshTexturehSliderValue >= 2.5f)
                 {
                     terrain1.GetComponent<Terrain>().enabled = true;
                     terrain2.GetComponent<Terrain>().enabled = true;
@@ -182,7 +183,7 @@ public class gui_ayarlar : MonoBehaviour
                     terrain7.GetComponent<Terrain>().enabled = false;
                     terrain6.GetComponent<Terrain>().enabled = false;
                 }
-                if (meshTexturehSliderValue < 6.3f && meshTexturehSliderValue > 4.5f)
+                if (meshTexturehSliderValue < 6.3f && meshTexturehSliderValue >= 4.5f)
                 {
                     terrain1.GetComponent<Terrain>().enabled = true;
                     terrain2.GetComponent<Terrain>().enabled = true;
@@ -239,6 +240,7 @@ public class gui_ayarlar : MonoBehaviour
             {
                 Time.timeScale = 1;
                 pause_menu = false;
+                ayarlar_menu = false;
             }
             
         }
@@ -271,6 +273,7 @@ public class gui_ayarlar : MonoBehaviour
             {
                 cikis = false;
                 Time.timeScale = 1;
+                pause_menu = false;
 
             }
         }

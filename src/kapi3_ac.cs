@@ -29,7 +29,7 @@ public class kapi3_ac : MonoBehaviour {
         kapi1_buton.GetComponent<Image>().enabled = false;
     }
 
-			if(kapi_Zaman>1)
+			if(kapi_Zaman>=0.95)
 			{
 				kapi1.GetComponent<Animation>().Stop();
 			}

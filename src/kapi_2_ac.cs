@@ -37,7 +37,7 @@ public class kapi_2_ac : MonoBehaviour {
 
             }
 
-			if(kapi_Zaman>1)
+			if(kapi_Zaman>=0.95)
 			{
 				kapi1.GetComponent<Animation>().Stop();
 				kapi2.GetComponent<Animation>().Stop();

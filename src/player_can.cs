@@ -56,12 +56,11 @@ public class player_can : MonoBehaviour {
 		// game if something else lowers playercan2.
 		if ( playercan2 <= 0){
 			zamannnnnnnn += Time.deltaTime;
-			// With timeScale at 0 the accumulated time stays inside this narrow window, so the
+			// With timeScale at 0 the accumulated time stays at the death frame's step, so the
 			// panel swap keeps running each frame after death.
-			if (zamannnnnnnn > 0.01f && zamannnnnnnn <0.03f ){
+			if (zamannnnnnnn > 0 ){
 				canvassss.GetComponent<Image>().enabled = true;
 				canvassss2.GetComponent<Canvas>().enabled = false;
-				OnGUI ();
 			}
 			
 			GetComponent<FirstPersonController>().enabled = false ;
@@ -102,7 +101,7 @@ public class player_can : MonoBehaviour {
 	}
 	void OnGUI () {		
 		// Zero until death, so this GUI draws nothing while the player is alive.
-		if ( zamannnnnnnn > 0.01){
+		if ( zamannnnnnnn > 0){
 			GUI.Label( new Rect(Screen.width/2 , Screen.height/2 ,100,130 ),"GAME OVER",customButton);
 			
 			GUI.Label( new Rect(Screen.width/2 - 130 , Screen.height/2 +99 ,100,130 ),"Point:",customButton2);

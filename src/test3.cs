@@ -18,11 +18,11 @@ public class test3 : MonoBehaviour
         this.transform.position += Vector31;
 
         Vector3 Vector32 = new Vector3(-5.62f,0.39f,3.15f);
-        // Vector3 == in Unity compares within a small tolerance, so an exact landing is not
-        // needed, but a large step can pass over the target.
-        if (this.transform.position == x.transform.position) 
+        // Stops on the step that lands within half a step of the target, and puts it there.
+        if ((this.transform.position - x.transform.position).magnitude <= Vector31.magnitude / 2) 
         {
             hiz = 0;
+            this.transform.position = x.transform.position;
 
             Debug.Log("asdas");
         }

@@ -21,9 +21,9 @@ public class ui_basla_lwl1 : MonoBehaviour
 
 		zaman += Time.deltaTime;
 
-		// The fill grows by 0.01 per frame rather than per second, so it reaches full after 100
-		// frames whatever the frame rate; fillAmount is clamped to 1.
-		zaman_doldur.GetComponent<Image> ().fillAmount += 0.01f;
+		// The fill grows by 0.6 a second (0.01 a frame at 60 fps), so it is full after about 1.7 s,
+		// before the scene switches at 3 s; fillAmount is clamped to 1.
+		zaman_doldur.GetComponent<Image> ().fillAmount += 0.6f * Time.deltaTime;
 		Debug.Log(zaman);
 		yazii.GetComponent<Text> ().color = Color.black;
 		

@@ -105,6 +105,19 @@ public class duraklat_testleri {
     }
 
     [Fact]
+    public void ag_detayi_3_uygulanir()
+    {
+        oynatici oyun = new oynatici();
+        oyun.baslat();
+        oyun.komut("click 120 560");
+        oyun.komut("click 1224 15");
+        oyun.komut("click 712 385");
+        oyun.komut("click 560 370");
+        for (int i = 5; i <= 7; i++)
+            Assert.Equal(i <= 5, oyun_sahnesi.bul("terrain" + i).GetComponent<Terrain>().enabled);
+    }
+
+    [Fact]
     public void doku_degeri_kalite_bantlari()
     {
         oynatici oyun = new oynatici();

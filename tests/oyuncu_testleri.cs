@@ -156,4 +156,32 @@ public class oyuncu_testleri {
         oyun.komut("click 1290 30");
         Assert.True(oyun.oyuncu.GetComponent<FirstPersonController>().enabled);
     }
+
+    // Issue 20: game over at a high and a low frame rate; test3 stops on its target.
+    [Fact]
+    public void oyun_bitti_her_kare_hizinda()
+    {
+        foreach (float kare in new[] { 1f / 144, 1f / 20 })
+        {
+            oynatici oyun = oyun_ac();
+            oyun.oyuncu.GetComponent<player_can>().playercan = 0;
+            for (int i = 0; i < 10; i++) Motor.kare(kare);
+            string ekran = oyun.komut("show");
+            Assert.Equal(0f, Time.timeScale);
+            Assert.Contains("] GAME OVER", ekran);
+            Assert.Contains("Image oyun_bitti_panel", ekran);
+        }
+    }
+
+    [Fact]
+    public void test3_hedefinde_durur()
+    {
+        oynatici oyun = oyun_ac();
+        test3 kayan = oyun_sahnesi.bul("test3").GetComponent<test3>();
+        kayan.transform.position = new Vector3(0, 0, -30);
+        kayan.hiz = 3;
+        oyun.komut("wait 3");
+        Assert.Equal(new Vector3(10, 0, -30), kayan.transform.position);
+        Assert.Equal(0f, kayan.hiz);
+    }
 }

@@ -11,7 +11,8 @@ namespace UnityEngine
         public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
 
         public static Vector3 zero { get { return new Vector3(0, 0, 0); } }
-        internal float magnitude { get { return (float)Math.Sqrt(x * x + y * y + z * z); } }
+        /// <summary>The length of the vector.</summary>
+        public float magnitude { get { return (float)Math.Sqrt(x * x + y * y + z * z); } }
 
         public Vector3 normalized
         {
