@@ -345,15 +345,19 @@ public class silah_testleri {
         oyun.komut("hold fire");
         oyun.komut("wait 0.1");
         oyun.komut("release fire");
-        // A zombie steps into the bullet and the ray side by side 2.1 s into their flight: the
-        // bullet's "+1" (slot 1) goes with it at 2.5 s. Another steps into the ray at 3 s.
+        // A zombie steps into the bullet (and the ray beside it, which it uses up) 2.1 s into their
+        // flight: the bullet's "+1" (slot 1) goes with it at 2.5 s.
         oyun.komut("wait 2");
         oyun_sahnesi.bul("zombi2").transform.position = oyun_sahnesi.bul("mermi(Clone)").transform.position;
         oyun.komut("wait 0.05");
         Assert.Contains("Text puan_+1: ", oyun.komut("show"));
         oyun.komut("wait 0.7");
         Assert.DoesNotContain("Text puan_+1: ", oyun.komut("show"));
-        oyun.komut("wait 0.2");
+        // A second shot: another zombie steps into its ray at 3 s, when its bullet is gone.
+        oyun.komut("hold fire");
+        oyun.komut("wait 0.1");
+        oyun.komut("release fire");
+        oyun.komut("wait 2.9");
         oyun_sahnesi.bul("zombi3").transform.position = oyun_sahnesi.bul("raygun_mermi_yeni(Clone)").transform.position;
         oyun.komut("wait 0.05");
         Assert.Contains("Text puan_+1: ", oyun.komut("show"));
