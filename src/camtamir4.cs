@@ -193,7 +193,7 @@ public class camtamir4 : MonoBehaviour
 		{
 			zamanaralik += Time.deltaTime;
 			// Only the middle pane broken.
-			if (orta_ana_nesne.GetComponent<Rigidbody>().useGravity && !sag_ana_nesne.GetComponent<Rigidbody>().useGravity && !sol_ana_nesne.GetComponent<Rigidbody>().useGravity && (double)ui_zaman == 0.0)
+			if (orta_ana_nesne.GetComponent<Rigidbody>().useGravity && !sag_ana_nesne.GetComponent<Rigidbody>().useGravity && !sol_ana_nesne.GetComponent<Rigidbody>().useGravity && ui_zaman == 0f)
 			{
 				scoreui.gelen_puan += 5;
 				puan_yazma_ui.GetComponent<Text>().enabled = true;
@@ -201,7 +201,7 @@ public class camtamir4 : MonoBehaviour
 				ui_goster = true;
 				ortataraf();
 			}
-			else if (orta_ana_nesne.GetComponent<Rigidbody>().useGravity && sag_ana_nesne.GetComponent<Rigidbody>().useGravity && sol_ana_nesne.GetComponent<Rigidbody>().useGravity && (double)ui_zaman == 0.0)
+			else if (orta_ana_nesne.GetComponent<Rigidbody>().useGravity && sag_ana_nesne.GetComponent<Rigidbody>().useGravity && sol_ana_nesne.GetComponent<Rigidbody>().useGravity && ui_zaman == 0f)
 			{
 				scoreui.gelen_puan += 5;
 				puan_yazma_ui.GetComponent<Text>().enabled = true;
@@ -209,7 +209,7 @@ public class camtamir4 : MonoBehaviour
 				ui_goster = true;
 				soltaraf();
 			}
-			else if (orta_ana_nesne.GetComponent<Rigidbody>().useGravity && sag_ana_nesne.GetComponent<Rigidbody>().useGravity && !sol_ana_nesne.GetComponent<Rigidbody>().useGravity && (double)ui_zaman == 0.0)
+			else if (orta_ana_nesne.GetComponent<Rigidbody>().useGravity && sag_ana_nesne.GetComponent<Rigidbody>().useGravity && !sol_ana_nesne.GetComponent<Rigidbody>().useGravity && ui_zaman == 0f)
 			{
 				scoreui.gelen_puan += 5;
 				puan_yazma_ui.GetComponent<Text>().enabled = true;
@@ -218,7 +218,7 @@ public class camtamir4 : MonoBehaviour
 				sagtaraf();
 				zamanaralik = 0f;
 			}
-			else if (!orta_ana_nesne.GetComponent<Rigidbody>().useGravity && sag_ana_nesne.GetComponent<Rigidbody>().useGravity && (double)ui_zaman == 0.0)
+			else if (!orta_ana_nesne.GetComponent<Rigidbody>().useGravity && sag_ana_nesne.GetComponent<Rigidbody>().useGravity && ui_zaman == 0f)
 			{
 				scoreui.gelen_puan += 5;
 				puan_yazma_ui.GetComponent<Text>().enabled = true;
@@ -227,7 +227,7 @@ public class camtamir4 : MonoBehaviour
 				sagtaraf();
 				zamanaralik = 0f;
 			}
-			else if (!sag_ana_nesne.GetComponent<Rigidbody>().useGravity && sol_ana_nesne.GetComponent<Rigidbody>().useGravity && (double)ui_zaman == 0.0)
+			else if (!sag_ana_nesne.GetComponent<Rigidbody>().useGravity && sol_ana_nesne.GetComponent<Rigidbody>().useGravity && ui_zaman == 0f)
 			{
 				scoreui.gelen_puan += 5;
 				puan_yazma_ui.GetComponent<Text>().enabled = true;

@@ -187,7 +187,7 @@ public class camtamir5 : MonoBehaviour
 		if (player_iceride && !zombi_iceride)
 		{
 			zamanaralik += Time.deltaTime;
-			if (orta_ana_nesne.GetComponent<Rigidbody>().useGravity && !sag_ana_nesne.GetComponent<Rigidbody>().useGravity && !sol_ana_nesne.GetComponent<Rigidbody>().useGravity && (double)ui_zaman == 0.0)
+			if (orta_ana_nesne.GetComponent<Rigidbody>().useGravity && !sag_ana_nesne.GetComponent<Rigidbody>().useGravity && !sol_ana_nesne.GetComponent<Rigidbody>().useGravity && ui_zaman == 0f)
 			{
 				scoreui.gelen_puan += 5;
 				puan_yazma_ui.GetComponent<Text>().enabled = true;
@@ -195,7 +195,7 @@ public class camtamir5 : MonoBehaviour
 				ui_goster = true;
 				ortataraf();
 			}
-			else if (orta_ana_nesne.GetComponent<Rigidbody>().useGravity && sag_ana_nesne.GetComponent<Rigidbody>().useGravity && sol_ana_nesne.GetComponent<Rigidbody>().useGravity && (double)ui_zaman == 0.0)
+			else if (orta_ana_nesne.GetComponent<Rigidbody>().useGravity && sag_ana_nesne.GetComponent<Rigidbody>().useGravity && sol_ana_nesne.GetComponent<Rigidbody>().useGravity && ui_zaman == 0f)
 			{
 				scoreui.gelen_puan += 5;
 				puan_yazma_ui.GetComponent<Text>().enabled = true;
@@ -203,7 +203,7 @@ public class camtamir5 : MonoBehaviour
 				ui_goster = true;
 				soltaraf();
 			}
-			else if (orta_ana_nesne.GetComponent<Rigidbody>().useGravity && sag_ana_nesne.GetComponent<Rigidbody>().useGravity && !sol_ana_nesne.GetComponent<Rigidbody>().useGravity && (double)ui_zaman == 0.0)
+			else if (orta_ana_nesne.GetComponent<Rigidbody>().useGravity && sag_ana_nesne.GetComponent<Rigidbody>().useGravity && !sol_ana_nesne.GetComponent<Rigidbody>().useGravity && ui_zaman == 0f)
 			{
 				scoreui.gelen_puan += 5;
 				puan_yazma_ui.GetComponent<Text>().enabled = true;
@@ -212,7 +212,7 @@ public class camtamir5 : MonoBehaviour
 				sagtaraf();
 				zamanaralik = 0f;
 			}
-			else if (!orta_ana_nesne.GetComponent<Rigidbody>().useGravity && sag_ana_nesne.GetComponent<Rigidbody>().useGravity && (double)ui_zaman == 0.0)
+			else if (!orta_ana_nesne.GetComponent<Rigidbody>().useGravity && sag_ana_nesne.GetComponent<Rigidbody>().useGravity && ui_zaman == 0f)
 			{
 				scoreui.gelen_puan += 5;
 				puan_yazma_ui.GetComponent<Text>().enabled = true;
@@ -221,7 +221,7 @@ public class camtamir5 : MonoBehaviour
 				sagtaraf();
 				zamanaralik = 0f;
 			}
-			else if (!sag_ana_nesne.GetComponent<Rigidbody>().useGravity && sol_ana_nesne.GetComponent<Rigidbody>().useGravity && (double)ui_zaman == 0.0)
+			else if (!sag_ana_nesne.GetComponent<Rigidbody>().useGravity && sol_ana_nesne.GetComponent<Rigidbody>().useGravity && ui_zaman == 0f)
 			{
 				scoreui.gelen_puan += 5;
 				puan_yazma_ui.GetComponent<Text>().enabled = true;

@@ -7,7 +7,7 @@ public class denemetp : MonoBehaviour
 	private void Start()
 	{
 		// Moves this object to x once, at start; later movement of x is not followed.
-		base.transform.position = x.transform.position;
+		transform.position = x.transform.position;
 	}
 
 	private void Update()
