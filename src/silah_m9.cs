@@ -15,7 +15,6 @@ public class silah_m9 : MonoBehaviour {
 
     // Use this for initialization
     void Start () {
-        Vector3 asdasd = new Vector3(270f,0f,0f);
         // The 270 degree start rotation is replaced on the first frame, because eulerAngles
         // are set there outright.
         transform.Rotate(270f, 0f, 0f);

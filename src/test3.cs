@@ -14,12 +14,11 @@ public class test3 : MonoBehaviour
 	
 	
 	void Update () {
-        Vector3 Vector31 = new Vector3(hiz * 0.1f, 0, 0);
-        this.transform.position += Vector31;
+        Vector3 adim = new Vector3(hiz * 0.1f, 0, 0);
+        this.transform.position += adim;
 
-        Vector3 Vector32 = new Vector3(-5.62f,0.39f,3.15f);
         // Stops on the step that lands within half a step of the target, and puts it there.
-        if ((this.transform.position - x.transform.position).magnitude <= Vector31.magnitude / 2) 
+        if ((this.transform.position - x.transform.position).magnitude <= adim.magnitude / 2) 
         {
             hiz = 0;
             this.transform.position = x.transform.position;
