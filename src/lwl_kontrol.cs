@@ -37,7 +37,7 @@ public class lwl_kontrol : MonoBehaviour {
 	[SerializeField]
 	private Texture ayarlarbuttonTexture;
 	
-	static public float zaman_arttt;
+	static public float ara_gecen_zaman;
 	static public bool zaman_Ara;
 	public int lwl_zaman;
 	
@@ -123,21 +123,21 @@ public class lwl_kontrol : MonoBehaviour {
 
 
 		if (zaman_Ara) {
-			zaman_arttt += Time.deltaTime;
-			Debug.Log (zaman_arttt);		
+			ara_gecen_zaman += Time.deltaTime;
+			Debug.Log (ara_gecen_zaman);		
 		} 
 		
 
 			
-		if (zaman_arttt < 12.5 && zaman_arttt >0.01) {
+		if (ara_gecen_zaman < 12.5 && ara_gecen_zaman >0.01) {
 			zombi_spawn2.zaman2=0f;
 
 		
 			
 			
 		} 
-		if (zaman_arttt > 13f) {
-			zaman_arttt =0f;
+		if (ara_gecen_zaman > 13f) {
+			ara_gecen_zaman =0f;
 			zaman_Ara=false;
 		} 
 		

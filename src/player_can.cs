@@ -33,7 +33,7 @@ public class player_can : MonoBehaviour {
 	public GameObject canvassss;
 	public GameObject canvassss2;
 	
-	private float zamannnnnnnn;
+	private float olum_zaman;
 	public GUIStyle customButton;
 	public GUIStyle customButton2;
 	
@@ -55,10 +55,10 @@ public class player_can : MonoBehaviour {
 		// Game over is driven by playercan2, not playercan, so damage in FixedUpdate only ends the
 		// game if something else lowers playercan2.
 		if ( playercan2 <= 0){
-			zamannnnnnnn += Time.deltaTime;
+			olum_zaman += Time.deltaTime;
 			// With timeScale at 0 the accumulated time stays at the death frame's step, so the
 			// panel swap keeps running each frame after death.
-			if (zamannnnnnnn > 0 ){
+			if (olum_zaman > 0 ){
 				canvassss.GetComponent<Image>().enabled = true;
 				canvassss2.GetComponent<Canvas>().enabled = false;
 			}
@@ -101,7 +101,7 @@ public class player_can : MonoBehaviour {
 	}
 	void OnGUI () {		
 		// Zero until death, so this GUI draws nothing while the player is alive.
-		if ( zamannnnnnnn > 0){
+		if ( olum_zaman > 0){
 			GUI.Label( new Rect(Screen.width/2 , Screen.height/2 ,100,130 ),"GAME OVER",customButton);
 			
 			GUI.Label( new Rect(Screen.width/2 - 130 , Screen.height/2 +99 ,100,130 ),"Point:",customButton2);
@@ -112,7 +112,7 @@ public class player_can : MonoBehaviour {
 			GUI.Label( new Rect(Screen.width/2 +50 , Screen.height/2 +140,100,130 ),lwl_kontrol2.zombi_sayi.ToString(),customButton2);
 			
 			if (GUI.Button( new Rect(Screen.width/2  -244 +110, Screen.height/2 +55,80,30), "RETY" )){
-				zamannnnnnnn =0;
+				olum_zaman =0;
 				Time.timeScale = 1;
 				lwl_kontrol.resett = true ;
 				// Retry resets the static health because static fields survive a scene reload.
