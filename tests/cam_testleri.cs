@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 11, 12 and 13: window repair by hand, the repair crate and the ammo crate, through the
+/// <summary>Window repair by hand, the repair crate and the ammo crate, through the
 /// host's level; then the repair rules: the order, the 0.7 s gate, no repair with a zombie inside.</summary>
 public class cam_testleri {
 
@@ -178,7 +178,7 @@ public class cam_testleri {
         Assert.Equal(puan + 15, scoreui.gelen_puan);
     }
 
-    // Issue 18: the panes left down in another order are put back too, and a zombie that walks out of
+    // The panes left down in another order are put back too, and a zombie that walks out of
     // the repair zone no longer blocks it.
 
     [Theory]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 3 and 4: the pause menu and the in-game settings (gui_ayarlar), run through the host's level.</summary>
+/// <summary>The pause menu and the in-game settings (gui_ayarlar), run through the host's level.</summary>
 public class duraklat_testleri {
 
     static FirstPersonController kontrol(oynatici oyun) { return oyun.oyuncu.GetComponent<FirstPersonController>(); }

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 17: the doors, run through the host as a player would, and the rules they rest on.</summary>
+/// <summary>The doors, run through the host as a player would, and the rules they rest on.</summary>
 public class kapi_testleri {
 
     static bool arazi(string ad) { return oyun_sahnesi.bul(ad).GetComponent<Terrain>().enabled; }

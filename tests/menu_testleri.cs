@@ -4,7 +4,7 @@ using Xunit;
 // The engine stand-in is one shared world: the tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-/// <summary>Jobs 1 and 2: the main menu and the loading screen, run through the host as a player would.</summary>
+/// <summary>The main menu and the loading screen, run through the host as a player would.</summary>
 public class menu_testleri {
 
     [Fact]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 5, 6 and 7: the player's movement, look and kick, the ramp tilt, health and game over.</summary>
+/// <summary>The player's movement, look and kick, the ramp tilt, health and game over.</summary>
 public class oyuncu_testleri {
 
     static oynatici oyun_ac()
@@ -158,7 +158,7 @@ public class oyuncu_testleri {
         Assert.True(oyun.oyuncu.GetComponent<FirstPersonController>().enabled);
     }
 
-    // Issue 20: game over at a high and a low frame rate; test3 stops on its target.
+    // Game over at a high and a low frame rate; test3 stops on its target.
     [Fact]
     public void oyun_bitti_her_kare_hizinda()
     {

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 18 and the game level, run through the host as a player would.</summary>
+/// <summary>The score, ammo and popup texts, and the game level, run through the host as a player would.</summary>
 public class seviye_testleri {
 
     [Fact]

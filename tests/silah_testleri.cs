@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 14, 15 and 16 (the starting pistol, the wall weapons, the mystery box) run through the
+/// <summary>The starting pistol, the wall weapons and the mystery box, run through the
 /// host as a player would, then the rules they rest on.</summary>
 public class silah_testleri {
 
@@ -245,7 +245,7 @@ public class silah_testleri {
         Assert.True(gorunur("m9_govde"));
     }
 
-    // Issue 19: reloads, long and short frames, the crosshair and the "+1" popups.
+    // Reloads, long and short frames, the crosshair and the "+1" popups.
 
     static oynatici kutudan(int tohum)
     {
@@ -312,7 +312,7 @@ public class silah_testleri {
         oynatici oyun = baslat();
         // After a shot the pistol idles at 14 frames a second: it fires no more by itself.
         oyun.komut("hold fire");
-        for (int i = 0; i < 60 && m9_ates.m9kursun == 12; i++) Motor.kare(1 / 60f);
+        for (int i = 0; i < 60 && m9_ates.m9kursun == 12; i++) Motor.kare(oynatici.kare_suresi);
         oyun.komut("release fire");
         for (int i = 0; i < 15; i++) Motor.kare(0.07f);
         Assert.Equal(11, m9_ates.m9kursun);

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 8, 9 and 10 (spawning and rounds, the attack through the windows, hits and death) run
+/// <summary>Spawning and rounds, the attack through the windows, hits and death, run
 /// through the host's level, then the rules they rest on.</summary>
 public class zombi_testleri {
 
@@ -35,7 +35,7 @@ public class zombi_testleri {
     }
 
     [Fact]
-    public void is8_tur_suresi_bitince_spawnerlar_durur_ara_sonra_yeni_tur()
+    public void tur_suresi_bitince_spawnerlar_durur_ara_sonra_yeni_tur()
     {
         oynatici oyun = oynatici_ac(1);
         oyun.sahne_yukle("sahne20_build_input");
@@ -60,7 +60,7 @@ public class zombi_testleri {
     }
 
     [Fact]
-    public void is9_zombi_camlari_kirar_girer_oyuncuyu_kovalar_ve_vurur()
+    public void zombi_camlari_kirar_girer_oyuncuyu_kovalar_ve_vurur()
     {
         oynatici oyun = oyun_ac(1);
         GameObject z = oyun_sahnesi.bul("zombi1");
@@ -101,7 +101,7 @@ public class zombi_testleri {
     }
 
     [Fact]
-    public void is9_zombi_ikinci_geciste_tirmanir_sonra_kovalamayi_surdurur()
+    public void zombi_ikinci_geciste_tirmanir_sonra_kovalamayi_surdurur()
     {
         // The player runs off along -z, so zombi_eski (zombi) is never in reach and its second crossing
         // starts at 50 s.
@@ -120,7 +120,7 @@ public class zombi_testleri {
     }
 
     [Fact]
-    public void is10_mermi_zombiye_vurur_olur_puan_verir_ve_kalkar()
+    public void mermi_zombiye_vurur_olur_puan_verir_ve_kalkar()
     {
         oynatici oyun = oyun_ac(1);
         oyun.komut("wait 9");
@@ -155,7 +155,7 @@ public class zombi_testleri {
     // The rules these rest on.
 
     [Fact]
-    public void kural_zombi_bir_kez_puanlanir_ne_kadar_vurulsa()
+    public void zombi_bir_kez_puanlanir_ne_kadar_vurulsa()
     {
         oynatici oyun = oyun_ac(1);
         oyun.komut("wait 1");
@@ -176,7 +176,7 @@ public class zombi_testleri {
     }
 
     [Fact]
-    public void kural_kutu_yalniz_iceride_olunce_duser_ve_zar_tekrarlanir()
+    public void kutu_yalniz_iceride_olunce_duser_ve_zar_tekrarlanir()
     {
         // Seed 2: zombi7's route roll, then zombican's drop roll 9, the ammo crate.
         for (int iceride = 0; iceride < 2; iceride++)
@@ -197,7 +197,7 @@ public class zombi_testleri {
     }
 
     [Fact]
-    public void kural_sahne_zombisi_olup_kalkinca_spawner_canli_zombi_dogurur()
+    public void sahne_zombisi_olup_kalkinca_spawner_canli_zombi_dogurur()
     {
         oynatici oyun = oyun_ac(1);
         oyun.komut("wait 1");
@@ -219,7 +219,7 @@ public class zombi_testleri {
     }
 
     [Fact]
-    public void kural_dogan_zombinin_kafasi_kendi_canini_izler()
+    public void dogan_zombinin_kafasi_kendi_canini_izler()
     {
         oynatici oyun = oyun_ac(1);
         // zombi_spawn's first zombie comes at 16 s, with its own head.
@@ -233,7 +233,7 @@ public class zombi_testleri {
     }
 
     [Fact]
-    public void kural_ara_sirasinda_spawnerlar_kapali()
+    public void ara_sirasinda_spawnerlar_kapali()
     {
         oynatici oyun = oyun_ac(1);
         // Round 1 is one zombie: the first clone, from zombi_spawn at 16 s, ends it.
@@ -256,7 +256,7 @@ public class zombi_testleri {
         Assert.Contains("Text lwl_yazi: 2", oyun.komut("show"));
     }
 
-    // Issue 18 (zombican .. zombican6): the bullet that hits a zombie hurts nothing more.
+    // zombican .. zombican6: the bullet that hits a zombie hurts nothing more.
 
     /// <summary>The health of the zombie named, whichever of zombican .. zombican6 it carries.</summary>
     static int can(string ad)
